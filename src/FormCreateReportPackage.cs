@@ -6,7 +6,7 @@ using System.Threading;
 
 using DevExpress.XtraEditors;
 
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace Dorvitec.FgsForms

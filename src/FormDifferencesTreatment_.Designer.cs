@@ -400,7 +400,6 @@ namespace Dorvitec.FgsForms
             this.btnFindOut.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
             this.btnFindOut.Appearance.Options.UseForeColor = true;
             this.btnFindOut.ButtonName = "";
-            this.btnFindOut.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnFindOut.Enabled = false;
             this.btnFindOut.ImageIndex = 5;
             this.btnFindOut.Location = new System.Drawing.Point(119, 430);

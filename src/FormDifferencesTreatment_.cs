@@ -390,6 +390,7 @@ namespace Dorvitec.FgsForms
                 string txt = gvDiffTreatment.GetFocusedRowCellValue("SaleObject").ToString();
                 if (txt != "")
                 {
+                    SetShopData(gvDiffTreatment.GetFocusedRowCellValue("InItemID").ToString().Trim());
                     // Only the text before the first '/' is used as the ID. This matches the
                     // "ID/abbreviation" form written by the shop pickers.
                     string theName = GenericObject.GetTheName(_SmallData.Tables["Shop"], txt.Split('/')[0]);
@@ -613,9 +614,7 @@ namespace Dorvitec.FgsForms
             {
                 dr = myTable.NewRow();
                 dr[0] = "ProcessMode";
-                // SelectedText is the highlighted part of the editor text, not necessarily the
-                // selected item.
-                dr[1] = this.cbbProcessMode.SelectedText.Trim();
+                dr[1] = this.cbbProcessMode.SelectedItem.ToString().Trim();
                 myTable.Rows.Add(dr);
             }
             ds.Tables.Add(myTable);

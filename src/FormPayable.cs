@@ -48,7 +48,7 @@ namespace Dorvitec.FgsForms
             lblEndDate.Text = GetCaption("lblEndDate");
             GpJiShuang.Text = GetCaption("GpJiShuang");
             lblSQYF.Text = GetCaption("lblSQYF");
-            lblBQYF.Text = GetCaption("txtBQYF");
+            lblBQYF.Text = GetCaption("lblBQYF");
             lblYFHJ.Text = GetCaption("lblYFHJ");
             lblBQFK.Text = GetCaption("lblBQFK");
             lblLJYF.Text = GetCaption("lblLJYF");

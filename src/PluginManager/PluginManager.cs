@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace PluginManager
+{
+    /// <summary>
+    /// Finds optional plug-ins: public classes in the assemblies of the "Plugins" folder under the
+    /// start-up folder.
+    /// </summary>
+    public class PluginManager
+    {
+        /// <summary>
+        /// A new instance of the first public class implementing an interface of that name, or null
+        /// when there is none (or no plug-in folder).
+        /// </summary>
+        public object GetPluginFunction(string interfaceName)
+        {
+            string folder = Path.Combine(Application.StartupPath, "Plugins");
+            if (!Directory.Exists(folder))
+            {
+                return null;
+            }
+            foreach (string file in Directory.GetFiles(folder, "*.dll"))
+            {
+                Type[] types;
+                try
+                {
+                    types = Assembly.LoadFrom(file).GetExportedTypes();
+                }
+                catch (BadImageFormatException)
+                {
+                    continue;
+                }
+                foreach (Type type in types)
+                {
+                    if (type.IsClass && !type.IsAbstract && type.GetInterface(interfaceName) != null)
+                    {
+                        return Activator.CreateInstance(type);
+                    }
+                }
+            }
+            return null;
+        }
+    }
+}

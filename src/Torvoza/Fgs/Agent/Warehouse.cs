@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Data;
+
+namespace Torvoza.Fgs.Agent
+{
+    /// <summary>Warehouses.</summary>
+    public static class Warehouse
+    {
+        /// <summary>The warehouses the filter keeps (rules: Generic.FindWhere); never null.</summary>
+        public static DataTable Find(DataSet filter)
+        {
+            List<object> args = new List<object>();
+            string where = Generic.FindWhere(filter, "Warehouse", "Warehouse_No", args);
+            return Database.Query("SELECT Warehouse_No, Warehouse_Na, Region FROM Warehouse" + where + " ORDER BY Warehouse_No", args.ToArray());
+        }
+    }
+}
