@@ -121,7 +121,7 @@ namespace Dorvitec.FgsForms.Tests
         {
             return form =>
             {
-                AllControls(form).OfType<ComboBox>().Last().Text = path;
+                AllControls(form).OfType<ComboBox>().First(box => box.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
                 form.AcceptButton.PerformClick();
             };
         }
