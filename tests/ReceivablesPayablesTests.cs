@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Dorvitec.Generic;
 using Dorvitec.Windows;
 using Torvoza.Fgs.Agent;
@@ -13,34 +14,49 @@ namespace Dorvitec.FgsForms.Tests
 {
     public class ReceivablesPayablesTests
     {
-        private const string Parties = @"
-INSERT INTO Customer (Customer_ID, Abbrev, Customer_na, Credit) VALUES ('C1', 'S1', 'Shop 1', 5000), ('C2', 'S2', 'Shop 2', 0);
-INSERT INTO UserDataRight (UserNo, ObjectID, IsEditRight) VALUES ('admin', 'C1', 1), ('admin', 'C2', 1);
-INSERT INTO UserModuleRight (UserNo, ModuleID, RightID) VALUES ('admin', 'Ysk', 'DeleteRec');
-INSERT INTO Supply (Supply_No, Supply_Abv, Supply_Na) VALUES ('P1', 'Sup1', 'Supplier 1'), ('P2', 'Sup2', 'Supplier 2');
-INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Quantity, Amount, AccountingType, ReceiveType, Posted, JiZhang) VALUES ";
-
-        private static readonly DateTime Jan31 = new DateTime(2024, 1, 31);
         private readonly WebServiceDorvitecWarehouse ws = new WebServiceDorvitecWarehouse();
 
-        private static T F<T>(object owner, string field)
+        /// <summary>Two customers, two suppliers, the bills "ID Kind MM-DD Party ±Amount Flags [ReceiveType]" of 2024
+        /// (party C.. = customer, else supplier; flags P = posted, J = booked, - = neither), then more SQL.</summary>
+        private static void Fill(string more, params string[] bills)
         {
-            return Screen.Get<T>(owner, field);
+            TestDb.Fresh(@"INSERT INTO Customer (Customer_ID, Abbrev, Credit) VALUES ('C1', 'S1', 5000), ('C2', 'S2', 0);
+INSERT INTO UserDataRight (UserNo, ObjectID, IsEditRight) VALUES ('admin', 'C1', 1), ('admin', 'C2', 1);
+INSERT INTO UserModuleRight (UserNo, ModuleID, RightID) VALUES ('admin', 'Ysk', 'DeleteRec');
+INSERT INTO Supply (Supply_No, Supply_Abv) VALUES ('P1', 'Sup1'), ('P2', 'Sup2');
+INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, AccountingType, Posted, JiZhang, ReceiveType) VALUES "
+                + string.Join(", ", bills.Select(b => b.Split(' ')).Select(f => string.Format("('{0}', '{1}', '2024-{2}', '{3}', '{4}', {5}, {6}, {7}, {8}, '{9}')",
+                    f[0], f[1], f[2], f[3][0] == 'C' ? f[3] : "", f[3][0] == 'C' ? "" : f[3], f[4].Substring(1), f[4][0] == '-' ? -1 : 1,
+                    f[5].Contains("P") ? 1 : 0, f[5].Contains("J") ? 1 : 0, f.Length > 6 ? f[6] : ""))) + ";" + more);
         }
 
-        private static string Texts(object form, params string[] fields)
-        {
-            return string.Join(" ", fields.Select(f => F<Control>(form, f).Text));
-        }
+        private static DateTime Day(int month, int day) => new DateTime(2024, month, day);
 
-        private static string Ids(object table, string column = "BillID")
-        {
-            return string.Join(",", ((DataTable)table).Rows.Cast<DataRow>().Select(r => r[column].ToString()));
-        }
+        private static string Text(int month, int day) => Day(month, day).ToShortDateString();
 
-        private static string Dates(DevExpress.XtraEditors.ComboBoxEdit box)
+        private static T F<T>(object owner, string field) => Screen.Get<T>(owner, field);
+
+        private static string Texts(object form, params string[] fields) => string.Join(" ", fields.Select(f => F<Control>(form, f).Text));
+
+        private static string Ids(object table, string column = "BillID") => string.Join(",", ((DataTable)table).Rows.Cast<DataRow>().Select(r => r[column].ToString()));
+
+        private static string Row(DataTable figures) => string.Join(" ", figures.Rows[0].ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")));
+
+        private static string Closings(string table) => string.Join(",", Database.Query("SELECT * FROM " + table + " ORDER BY 1, 2").Rows.Cast<DataRow>()
+                .Select(r => r[0] + " " + r[1] + " " + Convert.ToDecimal(r[2]).ToString("0.##")));
+
+        private static string Dates(ComboBoxEdit box) => string.Join(",", box.Properties.Items.Cast<object>().Select(i => i.ToString() == "" ? "-" : DateTime.Parse(i.ToString()).ToString("MM-dd")));
+
+        private static DataSet Chosen(string column, params string[] ids)
         {
-            return string.Join(",", box.Properties.Items.Cast<object>().Select(i => i.ToString() == "" ? "-" : DateTime.Parse(i.ToString()).ToString("MM-dd")));
+            DataTable table = new DataTable("Chosen");
+            table.Columns.Add(column);
+            table.Columns.Add("Abbrev");
+            foreach (string id in ids)
+            {
+                table.Rows.Add(id, "");
+            }
+            return new DataSet { Tables = { table } };
         }
 
         private static T Open<T>(Func<MainConsole, T> create) where T : AreaWorkBase
@@ -51,23 +67,27 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Quantity, 
             return work;
         }
 
-        private static DataTable Chosen(params string[] customers)
+        private static void Tab(object work, string page)
         {
-            DataTable table = new DataTable("Customer");
-            table.Columns.Add("Customer_ID");
-            table.Columns.Add("Abbrev");
-            foreach (string id in customers)
-            {
-                table.Rows.Add(id, "");
-            }
-            return table;
+            F<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPage = F<DevExpress.XtraTab.XtraTabPage>(work, page);
         }
+
+        /// <summary>Clicks the button, answers the dialogs it opens, returns their texts.</summary>
+        private static string Press(object work, string button, Action<Form> answer = null)
+        {
+            using (Dialogs dialogs = new Dialogs(answer ?? Dialogs.Click("")))
+            {
+                F<ButtonDorvitec>(work, button).PerformClick();
+                return dialogs.All;
+            }
+        }
+
+        private string Receivable(string closing, string cutOff) => Row(ws.GetCustomerAccount("C1", closing, cutOff, false).Tables[0]);
 
         [Fact]
         public void ReceivablesScreenShowsTheAccountClosesAPeriodAndDeletesIt()
         {
-            TestDb.Fresh(Parties + @"('R1', 'WareOut', '2024-01-10', 'C1', '', 10, 1000, 1, '', 1, 0), ('R2', 'Payment', '2024-01-31', 'C1', '', 0, 300, -1, '', 1, 0),
- ('R3', 'WareOut', '2024-02-05', 'C1', '', 5, 500, 1, '', 1, 0), ('R4', 'WareOut', '2024-02-05', 'C2', '', 5, 90, 1, '', 1, 0);");
+            Fill("", "R1 WareOut 01-10 C1 +1000 P", "R2 Payment 01-31 C1 -300 P", "R3 WareOut 02-05 C1 +500 P", "R4 WareOut 02-05 C2 +90 P");
             FormHreceivable work = Open(c => new FormHreceivable(c));
             ButtonEditDorvitec shop = F<ButtonEditDorvitec>(work, "btnAcceptShop");
             shop.Text = "C1";
@@ -76,33 +96,23 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Quantity, 
             string[] figures = { "textBoxDorvitec7", "txtUpAmount", "txtCurrentAmount", "txtPayment", "txtSumAmount", "txtYsAmount", "txtDjAmount" };
             Assert.Equal("5000 0.00 1500.00 300.00 1500.00 1200.00 0.00", Texts(work, figures));
             DataTable ledger = (DataTable)F<DataGridViewDorvitec>(work, "dataGridViewDorvitec1").DataSource;
-            Assert.Equal("R1,R2,R3", Ids(ledger));
-            Assert.Equal("批发 应收增加,回款 应收减少", string.Join(",", ledger.Rows.Cast<DataRow>().Take(2).Select(r => r["Type"] + " " + r["AccountingName"])));
+            Assert.Equal("R1 批发 应收增加,R2 回款 应收减少,R3 批发 应收增加", string.Join(",", ledger.Rows.Cast<DataRow>().Select(r => r["BillID"] + " " + r["Type"] + " " + r["AccountingName"])));
 
-            F<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPage = F<DevExpress.XtraTab.XtraTabPage>(work, "xtraTabPage2");
-            F<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer").SelectData = Chosen("C1", "C2");
-            F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Jan31;
-            using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
-            {
-                F<ButtonDorvitec>(work, "butHreceiva").PerformClick();
-                Assert.Contains("结存成功", dialogs.All);
-            }
-            Assert.Equal("C1 2024-01-31 700,C2 2024-01-31 0", string.Join(",", Database.Query("SELECT * FROM HReceivable ORDER BY Customer_ID").Rows
-                .Cast<DataRow>().Select(r => r["Customer_ID"] + " " + r["JieCunDate"] + " " + Convert.ToDecimal(r["YsAmount"]))));
-            DevExpress.XtraEditors.ComboBoxEdit closings = F<DevExpress.XtraEditors.ComboBoxEdit>(work, "cboDtJieChu");
+            Tab(work, "xtraTabPage2");
+            F<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer").SelectData = Chosen("Customer_ID", "C1", "C2").Tables[0];
+            F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
+            Assert.Contains("结存成功", Press(work, "butHreceiva"));
+            Assert.Equal("C1 2024-01-31 700,C2 2024-01-31 0", Closings("HReceivable"));
+            ComboBoxEdit closings = F<ComboBoxEdit>(work, "cboDtJieChu");
             Assert.Equal("-,01-31", Dates(closings));
-            Assert.Equal(Jan31, DateTime.Parse(closings.Text));
+            Assert.Equal(Day(1, 31), DateTime.Parse(closings.Text));
             Assert.Equal("5000 700.00 500.00 0.00 1200.00 1200.00 0.00", Texts(work, figures));
             Assert.Equal("R3", Ids(F<DataGridViewDorvitec>(work, "dataGridViewDorvitec1").DataSource));
 
-            F<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPage = F<DevExpress.XtraTab.XtraTabPage>(work, "xtraTabPage1");
-            using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
-            {
-                F<ButtonDorvitec>(work, "butDelete").PerformClick();
-                Assert.Contains("删除成功", dialogs.All);
-            }
+            Tab(work, "xtraTabPage1");
+            Assert.Contains("删除成功", Press(work, "butDelete"));
             Assert.Equal("-", Dates(closings));
-            Assert.Equal("C2", Ids(Database.Query("SELECT Customer_ID FROM HReceivable"), "Customer_ID"));
+            Assert.Equal("C2 2024-01-31 0", Closings("HReceivable"));
             Assert.Equal("5000 0.00 1500.00 300.00 1500.00 1200.00 0.00", Texts(work, figures));
             work.MainConsole.Close();
         }
@@ -110,42 +120,112 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Quantity, 
         [Fact]
         public void PayablesScreenShowsTheAccountAndClosesAPeriod()
         {
-            TestDb.Fresh(Parties + @"('B1', 'Pureceipt', '2024-01-10', '', 'P1', 10, 800, 1, '', 1, 0), ('B2', 'Payments', '2024-01-31', '', 'P1', 0, 200, -1, '预付', 1, 0),
- ('B3', 'Pureturn', '2024-02-05', '', 'P1', 1, 50, -1, '', 1, 0), ('B4', 'Pureceipt', '2024-02-06', '', 'P1', 1, 100, 1, '', 1, 0), ('B5', 'Pureceipt', '2024-01-06', '', 'P2', 1, 70, 1, '', 1, 0);");
+            Fill("", "B1 Pureceipt 01-10 P1 +800 P", "B2 Payments 01-31 P1 -200 P 预付", "B3 Pureturn 02-05 P1 -50 P", "B4 Pureceipt 02-06 P1 +100 P",
+                "B5 Pureceipt 01-06 P2 +70 P");
             FormPayable work = Open(c => new FormPayable(c));
             Assert.Equal("本期应付", F<Control>(work, "lblBQYF").Text);
-            DevExpress.XtraEditors.ButtonEdit supplier = F<DevExpress.XtraEditors.ButtonEdit>(work, "bteSupply_No");
-            TextBox box = F<TextBox>(supplier, "Box");
+            ButtonEdit supplier = F<ButtonEdit>(work, "bteSupply_No");
             MethodInfo leave = typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance);
             using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
             {
-                box.Text = "ZZ";
+                F<TextBox>(supplier, "Box").Text = "ZZ";
                 leave.Invoke(supplier, new object[] { new CancelEventArgs() });
                 Assert.Contains("请输入有效的供应商编号", dialogs.All);
                 Assert.Equal("", supplier.Text);
             }
-            box.Text = "p1";
+            F<TextBox>(supplier, "Box").Text = "P1";
             leave.Invoke(supplier, new object[] { new CancelEventArgs() });
             Assert.Equal("P1 Sup1", Texts(work, "bteSupply_No", "txtSupply_Abv"));
             string[] figures = { "txtSQYF", "txtBQYF", "txtBQFK", "txtYFHJ", "txtLJYF", "txtYFYE" };
-            Assert.Equal("0.00 900.00 250.00 900.00 650.00 200", Texts(work, figures));
-            Assert.Equal("B1,B2,B3,B4", Ids(F<DataGridViewDorvitec>(work, "dgPayable").DataSource));
+            Assert.Equal("0.00 900.00 250.00 900.00 650.00 200.00", Texts(work, figures));
+            DataTable ledger = (DataTable)F<DataGridViewDorvitec>(work, "dgPayable").DataSource;
+            Assert.Equal("B1 厂家到货,B2 付款,B3 采购退货,B4 厂家到货", string.Join(",", ledger.Rows.Cast<DataRow>().Select(r => r["BillID"] + " " + r["Type"])));
 
-            F<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPage = F<DevExpress.XtraTab.XtraTabPage>(work, "xtraTabPage2");
+            Tab(work, "xtraTabPage2");
             GrivColor lists = F<GrivColor>(work, "grivColor1");
             lists.gridView1.FocusedRowHandle = 0;
             Dialogs.AllControls(lists).OfType<ButtonDorvitec>().First(b => b.Text == ">").PerformClick();
-            Assert.Equal("P1", Ids(lists.gridControl2.DataSource, "Supply_no"));
-            F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Jan31;
-            using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
+            F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
+            Assert.Contains("结存成功", Press(work, "butHreceiva"));
+            Assert.Equal("P1 2024-01-31 600", Closings("HPayable"));
+            Assert.Equal("-,01-31", Dates(F<ComboBoxEdit>(work, "cboDtJieChu")));
+            Assert.Equal("600.00 100.00 50.00 700.00 650.00 200.00", Texts(work, figures));
+            Assert.Equal("B3,B4", Ids(F<DataGridViewDorvitec>(work, "dgPayable").DataSource));
+            work.MainConsole.Close();
+        }
+
+        [Fact]
+        public void PeriodsStartAfterTheClosingDayOrAtTheStartAndClosingsChainReplaceAndDelete()
+        {
+            Fill(@"INSERT INTO HReceivable VALUES ('C1', '2024-01-15', 5, 0), ('C1', '2024-01-31', 999, 0), ('C1', '2024-03-31', 7, 0), ('C2', '2024-01-31', 5, 0);
+INSERT INTO HPayable VALUES ('P1', '2024-01-31', 600);",
+                "R1 WareOut 01-10 C1 +1000 P", "R2 Payment 01-31 C1 -300 P", "R3 WareOut 02-29 C1 +500 P", "R4 WareOut 03-01 C1 +40 P",
+                "B1 Pureceipt 01-10 P1 +800 P", "B2 Payments 01-31 P1 -200 P", "B3 Pureceipt 02-29 P1 +100 P", "B4 Pureceipt 03-01 P1 +60 P");
+            Assert.Equal("0 1500 300 1500 1200 0", Receivable("", Text(2, 29)));
+            Assert.Equal("999 500 0 1499 1499 0", Receivable(Text(1, 31), Text(2, 29)));
+            Assert.Equal("R1,R2,R3", Ids(ws.GetCustomerAccountDetail("C1", "", Text(2, 29)).Tables[0]));
+            Assert.Equal("R3", Ids(ws.GetCustomerAccountDetail("C1", Text(2, 1), Text(2, 29)).Tables[0]));
+            Assert.Equal("600 100 0 700 700 0", Row(SupplyAccount.GetHpayableAmount("P1", Day(1, 31), Day(2, 29))));
+
+            // A closing builds on the latest earlier closing (not on a later one) and replaces one of the same day.
+            ws.SaveCustomerAccount(Chosen("Customer_ID", "C1"), Text(2, 29));
+            ws.SaveCustomerAccount(Chosen("Customer_ID", "C1"), Text(2, 29));
+            SupplyAccount.HpayableBalance(Chosen("Supply_no", "P1"), Day(2, 29));
+            Assert.Equal("C1 2024-01-15 5,C1 2024-01-31 999,C1 2024-02-29 1499,C1 2024-03-31 7,C2 2024-01-31 5", Closings("HReceivable"));
+            Assert.Equal("P1 2024-01-31 600,P1 2024-02-29 700", Closings("HPayable"));
+
+            ws.DeleteCustomerAccount("C1", Text(1, 31));
+            SupplyAccount.DeleteHpayableBalance("P1", Day(2, 29));
+            Assert.Equal(new[] { "2024-01-15", "2024-02-29", "2024-03-31" }, ws.GetCustomerHReceivableDate("C1"));
+            Assert.Equal("C2 2024-01-31 5", Closings("HReceivable WHERE Customer_ID = 'C2'"));
+            Assert.Equal("P1 2024-01-31 600", Closings("HPayable"));
+        }
+
+        [Fact]
+        public void PostedBillsCountAndInModeTwoOnlyBookedOnesAlsoForDepositAndPrepaymentBalances()
+        {
+            Fill("INSERT INTO HReceivable VALUES ('C1', '2024-01-08', 0, 0);",
+                "R1 WareOut 01-10 C1 +1000 PJ", "R2 WareOut 01-11 C1 +200 P", "R3 WareOut 01-12 C1 +50 -", "D1 Payment 01-05 C1 -300 PJ 订金",
+                "D2 Payment 01-06 C1 -30 P 订金", "D3 Payment 01-07 C1 -9 - 订金", "D4 Payment 02-10 C1 -100 PJ 订金",
+                "E1 Payments 01-05 P1 -200 PJ 预付", "E2 Payments 01-06 P1 -20 P 预付", "E3 Payments 02-10 P1 -80 PJ 预付", "E4 Payments 01-07 P1 -9 - 预付");
+            // The deposit balance counts the deposits up to the cut-off, also those before the period.
+            Assert.Equal("0 1200 0 1200 1200 330", Receivable(Text(1, 8), Text(1, 31)));
+            Assert.Equal("R1,R2", Ids(ws.GetCustomerAccountDetail("C1", Text(1, 9), Text(1, 31)).Tables[0]));
+            Assert.Equal(220m, SupplyAccount.GetPrePayBalance("P1", Day(1, 31)));
+            Assert.Equal(300m, SupplyAccount.GetPrePayBalance("P1", Day(2, 10)));
+
+            Database.Execute("INSERT INTO atuserpara VALUES ('BusinessBillCalcMode', '2')");
+            Assert.Equal("0 1000 0 1000 1000 300", Receivable(Text(1, 8), Text(1, 31)));
+            Assert.Equal("R1", Ids(ws.GetCustomerAccountDetail("C1", Text(1, 9), Text(1, 31)).Tables[0]));
+            Assert.Equal(200m, SupplyAccount.GetPrePayBalance("P1", Day(1, 31)));
+            ws.SaveCustomerAccount(Chosen("Customer_ID", "C1"), Text(1, 31));
+            Assert.Equal(300m, Convert.ToDecimal(Database.Scalar("SELECT DjAmount FROM HReceivable WHERE JieCunDate = '2024-01-31'")));
+        }
+
+        [Fact]
+        public void UnpostedOrInModeTwoUnbookedBillsStopTheClosing()
+        {
+            Fill("", "U1 WareOut 01-20 C1 +100 -", "U2 WareOut 02-10 C1 +5 -", "U3 WareOut 01-05 C2 +7 -");
+            FormHreceivable work = Open(c => new FormHreceivable(c));
+            Tab(work, "xtraTabPage2");
+            F<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer").SelectData = Chosen("Customer_ID", "C1").Tables[0];
+            F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
+            string listed = "";
+            Action<Form> view = f =>
             {
-                F<ButtonDorvitec>(work, "butHreceiva").PerformClick();
-                Assert.Contains("结存成功", dialogs.All);
-            }
-            Assert.Equal("P1 2024-01-31 600", string.Join(",", Database.Query("SELECT * FROM HPayable").Rows
-                .Cast<DataRow>().Select(r => r["Supply_No"] + " " + r["JieCunDate"] + " " + Convert.ToDecimal(r["YFAmount"]))));
-            Assert.Equal("-,01-31", Dates(F<DevExpress.XtraEditors.ComboBoxEdit>(work, "cboDtJieChu")));
-            Assert.Equal("600.00 100.00 50.00 700.00 650.00 200", Texts(work, figures));
+                listed = Ids(Dialogs.AllControls(f).OfType<DataGridView>().First().DataSource);
+                f.Close();
+            };
+            Assert.Contains("没有审核的单据列表", Press(work, "butHreceiva", view));
+            Assert.Equal("U1", listed);
+            Database.Execute("UPDATE Bill SET Posted = 1 WHERE BillID = 'U1'; INSERT INTO atuserpara VALUES ('BusinessBillCalcMode', '2');");
+            listed = "";
+            Assert.Contains("没有记帐的单据列表", Press(work, "butHreceiva", view));
+            Assert.Equal("U1", listed);
+            Assert.Equal("", Closings("HReceivable"));
+            Database.Execute("UPDATE Bill SET JiZhang = 1 WHERE BillID = 'U1'");
+            Assert.Contains("结存成功", Press(work, "butHreceiva"));
+            Assert.Equal("C1 2024-01-31 100", Closings("HReceivable"));
             work.MainConsole.Close();
         }
     }

@@ -19,12 +19,12 @@ namespace Dorvitec.FgsForms.Tests
         private static readonly DateTime Jan = new DateTime(2024, 1, 31);
         private static readonly DateTime Feb = new DateTime(2024, 2, 29);
 
-        /// <summary>A bill of one line (shipped qty, received inQty) from one party to another.</summary>
-        private static string Bill(string id, string date, string from, string to, string received, int posted, string goods, int qty, int inQty)
+        /// <summary>A bill of one line: "BillID BillDate OutItemID InItemID ReceiveDate Posted Goods_No Quantity InQuantity" ("-" = '').</summary>
+        private static string B(string fields)
         {
-            return "INSERT INTO Bill (BillID, BillType, BillDate, OutItemID, InItemID, ReceiveDate, Posted) VALUES ('" + id + "', 'WareLoadOut', '"
-                + date + "', '" + from + "', '" + to + "', '" + received + "', " + posted + ");"
-                + "INSERT INTO BillDetail (BillID, Goods_No, ColorID, Size, Quantity, InQuantity) VALUES ('" + id + "', '" + goods + "', 'RED', 'M', " + qty + ", " + inQty + ");";
+            string[] f = fields.Split(' ').Select(v => v == "-" ? "" : v).ToArray();
+            return string.Format("INSERT INTO Bill (BillID, BillType, BillDate, OutItemID, InItemID, ReceiveDate, Posted) VALUES ('{0}', 'WareLoadOut', '{1}', '{2}', '{3}', '{4}', {5});"
+                + "INSERT INTO BillDetail (BillID, Goods_No, ColorID, Size, Quantity, InQuantity) VALUES ('{0}', '{6}', 'RED', 'M', {7}, {8});", f);
         }
 
         private static string Rows(string sql)
@@ -44,15 +44,21 @@ namespace Dorvitec.FgsForms.Tests
         private static readonly Func<MainConsole, AreaWorkBase> Closing = c => new FormWarehouseRecalculation(c);
         private static readonly Func<MainConsole, AreaWorkBase> Onway = c => new FormWarehouseOnwayRecalculation(c);
 
+        private static void Tab(AreaWorkBase work, int index)
+        {
+            Screen.Get<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPageIndex = index;
+        }
+
         /// <summary>Clicks a tool button of the console's bottom BvipShopButtonTools.</summary>
         private static void Tool(AreaWorkBase work, string name)
         {
             Dialogs.AllControls(work.MainConsole[ToolsPosition.Bottom]).OfType<ButtonDorvitec>().First(b => b.ButtonName == name).PerformClick();
         }
 
-        /// <summary>Moves the warehouse (or with id null all of them) to the GrivColor's right grid by its buttons.</summary>
+        /// <summary>On tab 2, moves the warehouse (or with id null all of them) to the GrivColor's right grid by its buttons.</summary>
         private static void MoveRight(AreaWorkBase work, string id)
         {
+            Tab(work, 1);
             GrivColor griv = Screen.Get<GrivColor>(work, "grivWarehouse");
             for (int i = 0; i < griv.gridView1.DataRowCount; i++)
             {
@@ -70,10 +76,9 @@ namespace Dorvitec.FgsForms.Tests
             return string.Join(",", left.Rows.Cast<DataRow>().Select(r => (string)r["warehouseId"]));
         }
 
-        /// <summary>Tab 2, cut-off date, tool button balance; returns the texts of the answered dialogs.</summary>
+        /// <summary>Cut-off date, tool button balance (tab 2's); returns the texts of the answered dialogs.</summary>
         private static string Balance(AreaWorkBase work, params Action<Form>[] answers)
         {
-            Screen.Get<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPageIndex = 1;
             Screen.Get<DateEditDorvitec>(work, "dateEditDorvitec1").DateTime = Jan;
             using (Dialogs dialogs = new Dialogs(answers))
             {
@@ -88,7 +93,7 @@ namespace Dorvitec.FgsForms.Tests
             return form =>
             {
                 DataGridView grid = Dialogs.AllControls(form).OfType<DataGridView>().First();
-                seen.AddRange(((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["BillID"]).Distinct());
+                seen.AddRange(((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["BillID"]));
                 form.Close();
             };
         }
@@ -96,7 +101,7 @@ namespace Dorvitec.FgsForms.Tests
         /// <summary>Tab 1: types the warehouse code and presses Enter; returns the listed dates.</summary>
         private static string[] Choose(AreaWorkBase work, string id)
         {
-            Screen.Get<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPageIndex = 0;
+            Tab(work, 0);
             ButtonEditDorvitec box = Screen.Get<ButtonEditDorvitec>(work, "btnWarehouse");
             box.Text = id;
             Screen.Call(work, "btnWarehouse_KeyDown", box, new KeyEventArgs(Keys.Enter));
@@ -111,8 +116,8 @@ namespace Dorvitec.FgsForms.Tests
         [Fact]
         public void BalanceStoresTheStockOnHandOfTheChosenWarehouseAndListsItsDate()
         {
-            TestDb.Fresh(Warehouses + Bill("P1", "2024-01-05", "", "W1", "2024-01-05", 1, "G1", 10, 10) + Bill("P2", "2024-01-05", "", "W1", "2024-01-05", 1, "G2", 4, 4)
-                + Bill("T1", "2024-01-10", "W1", "W2", "2024-01-11", 1, "G1", 3, 3) + Bill("T2", "2024-01-12", "W2", "W1", "2024-01-13", 1, "G2", 2, 2));
+            TestDb.Fresh(Warehouses + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("P2 2024-01-05 - W1 2024-01-05 1 G2 4 4")
+                + B("T1 2024-01-10 W1 W2 2024-01-11 1 G1 3 3") + B("T2 2024-01-12 W2 W1 2024-01-13 1 G2 2 2"));
             AreaWorkBase work = Open(Closing);
             Assert.Equal("W1,W2", Left(work));
             MoveRight(work, "W1");
@@ -130,8 +135,8 @@ namespace Dorvitec.FgsForms.Tests
         [Fact]
         public void BalanceStoresTheInTransitStockOfTheChosenWarehouseAndListsItsDate()
         {
-            TestDb.Fresh(Warehouses + Bill("T1", "2024-01-10", "W2", "W1", "", 1, "G1", 5, 0) + Bill("T2", "2024-01-11", "W2", "W1", "2024-01-20", 1, "G1", 2, 2)
-                + Bill("T3", "2024-01-15", "W1", "W2", "", 1, "G2", 4, 0));
+            TestDb.Fresh(Warehouses + B("T1 2024-01-10 W2 W1 - 1 G1 5 0") + B("T2 2024-01-11 W2 W1 2024-01-20 1 G1 2 2")
+                + B("T3 2024-01-15 W1 W2 - 1 G2 4 0"));
             AreaWorkBase work = Open(Onway);
             MoveRight(work, "W1");
             Assert.Contains("结存完成", Balance(work, Dialogs.Click("")));
@@ -143,8 +148,8 @@ namespace Dorvitec.FgsForms.Tests
         [Fact]
         public void UnpostedBillOrUnhandledDifferenceStopsTheWholeRun()
         {
-            TestDb.Fresh(Warehouses + Bill("P1", "2024-01-05", "", "W1", "2024-01-05", 1, "G1", 10, 10) + Bill("U1", "2024-01-20", "W1", "W2", "", 0, "G1", 1, 0)
-                + Bill("U2", "2024-02-05", "W2", "W1", "", 0, "G1", 1, 0) + Bill("D1", "2024-01-08", "W2", "W1", "2024-01-09", 1, "G2", 5, 4));
+            TestDb.Fresh(Warehouses + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("U1 2024-01-20 W1 W2 - 0 G1 1 0")
+                + B("U2 2024-02-05 W2 W1 - 0 G1 1 0") + B("D1 2024-01-08 W2 W1 2024-01-09 1 G2 5 4"));
             // In transit only unposted shipments into the warehouse dated up to the cut-off block.
             DataTable listed = new DataTable();
             listed.Columns.Add("Warehouse_No");
@@ -157,7 +162,7 @@ namespace Dorvitec.FgsForms.Tests
             MoveRight(work, null);
             Screen.Get<CheckBoxDorvitec>(work, "checkBoxDorvitec1").Checked = true;
             Screen.Get<CheckBoxDorvitec>(work, "checkBoxDorvitec2").Checked = true;
-            List<string> seen = new List<string>();
+            List<string> seen = new List<string>(); // the bills the viewer lists
             Assert.Contains("没有审核的单据列表", Balance(work, Viewer(seen)));
             Assert.Equal(new[] { "U1" }, seen.Distinct());
             Assert.Equal("", Rows("SELECT * FROM HStock") + Rows("SELECT * FROM Stock"));
@@ -177,8 +182,8 @@ namespace Dorvitec.FgsForms.Tests
         [Fact]
         public void ClosingCountsLinesUpToTheCutOffAndReplacesOnlyItsOwnDateAndKind()
         {
-            TestDb.Fresh(Warehouses + Bill("P1", "2024-01-05", "", "W1", "2024-01-05", 1, "G1", 10, 10) + Bill("P2", "2024-01-28", "", "W1", "2024-02-02", 1, "G1", 3, 3)
-                + Bill("T1", "2024-02-01", "W1", "W2", "2024-02-01", 1, "G1", 4, 4) + Bill("T2", "2024-02-03", "W2", "W1", "", 1, "G1", 1, 0));
+            TestDb.Fresh(Warehouses + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("P2 2024-01-28 - W1 2024-02-02 1 G1 3 3")
+                + B("T1 2024-02-01 W1 W2 2024-02-01 1 G1 4 4") + B("T2 2024-02-03 W2 W1 - 1 G1 1 0"));
             WebServiceDorvitecWarehouse ws = new WebServiceDorvitecWarehouse();
             ws.SaveHStockByWarehouse("W1", Jan.ToShortDateString());
             Stock.ReCalcAndSaveHStockByWarehouseForWay("W1", Jan.AddHours(15));
@@ -187,7 +192,7 @@ namespace Dorvitec.FgsForms.Tests
             const string Sql = "SELECT StockDate, ForWay, Quantity FROM HStock WHERE Warehouse_No = 'W1' ORDER BY StockDate, ForWay";
             Assert.Equal("2024-01-31 0 10; 2024-01-31 1 3; 2024-02-29 0 9", Rows(Sql));
 
-            Database.Execute(Bill("P3", "2024-01-20", "", "W1", "2024-01-20", 1, "G1", 5, 5));
+            Database.Execute(B("P3 2024-01-20 - W1 2024-01-20 1 G1 5 5"));
             ws.SaveHStockByWarehouse("W1", Jan.ToShortDateString());
             Assert.Equal("2024-01-31 0 15; 2024-01-31 1 3; 2024-02-29 0 9", Rows(Sql));
         }
@@ -196,8 +201,8 @@ namespace Dorvitec.FgsForms.Tests
         public void UpdateCurrentStockRebuildsTheWarehouseFromAllCountedLines()
         {
             TestDb.Fresh(Warehouses + "INSERT INTO Stock (ItemID, Goods_No, ColorID, Size, Quantity) VALUES ('W1', 'G9', 'RED', 'M', 99), ('W2', 'G1', 'RED', 'M', 7);"
-                + Bill("P1", "2024-01-05", "", "W1", "2024-01-05", 1, "G1", 10, 10) + Bill("T1", "2024-03-01", "W1", "W2", "", 1, "G1", 4, 0)
-                + Bill("U1", "2024-01-10", "W1", "W2", "", 0, "G1", 2, 0) + Bill("P2", "2024-01-28", "", "W1", "", 1, "G1", 3, 0));
+                + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("T1 2024-03-01 W1 W2 - 1 G1 4 0")
+                + B("U1 2024-01-10 W1 W2 - 0 G1 2 0") + B("P2 2024-01-28 - W1 - 1 G1 3 0"));
             WebServiceDorvitecWarehouse ws = new WebServiceDorvitecWarehouse();
             ws.UpdateStockByWarehouse("W1", Jan.ToShortDateString());
             Assert.Equal(1, ws.ReturnID);

@@ -25,10 +25,6 @@ namespace DevExpress.XtraEditors
                 {
                     ForeColor = Appearance.ForeColor;
                 }
-                if (Appearance.Font != null)
-                {
-                    Font = Appearance.Font;
-                }
             };
             TextImageRelation = TextImageRelation.ImageBeforeText;
         }
@@ -130,6 +126,7 @@ namespace DevExpress.XtraEditors
         public ListBoxControl()
         {
             IntegralHeight = false;
+            BackColor = SystemColors.Window;
             Items = new ListBoxItemCollection();
             Items.Changed += (s, e) =>
             {

@@ -136,12 +136,10 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo(string fieldName)
         {
             FieldName = fieldName;
-            Caption = fieldName;
             Visible = true;
         }
 
         public string FieldName { get; private set; }
-        public string Caption { get; set; }
         public bool Visible { get; set; }
     }
 

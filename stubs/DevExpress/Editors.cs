@@ -152,10 +152,7 @@ namespace DevExpress.XtraEditors
         {
             inner.KeyDown += InnerKeyDown;
             inner.KeyPress += (s, e) => OnKeyPress(e);
-            inner.KeyUp += (s, e) => OnKeyUp(e);
             inner.Click += (s, e) => OnClick(e);
-            inner.DoubleClick += (s, e) => OnDoubleClick(e);
-            inner.MouseDown += (s, e) => OnMouseDown(e);
         }
     }
 
@@ -242,6 +239,7 @@ namespace DevExpress.XtraEditors
                 showing = true;
                 Box.Text = text;
                 showing = false;
+                OnTextChanged(EventArgs.Empty);
             }
         }
 
@@ -409,14 +407,6 @@ namespace DevExpress.XtraEditors
                 if (e.KeyCode == Keys.Down && e.Alt || e.KeyCode == Keys.F4)
                 {
                     ShowList();
-                }
-                else if (e.KeyCode == Keys.Down && selectedIndex < Properties.Items.Count - 1)
-                {
-                    SelectedIndex = selectedIndex + 1;
-                }
-                else if (e.KeyCode == Keys.Up && selectedIndex > 0)
-                {
-                    SelectedIndex = selectedIndex - 1;
                 }
                 else
                 {
@@ -588,15 +578,7 @@ namespace DevExpress.XtraEditors
         public override object EditValue
         {
             get { return base.EditValue; }
-            set
-            {
-                if (value is string)
-                {
-                    SetText((string)value);
-                    return;
-                }
-                base.EditValue = IsNull(value) ? null : (object)Convert.ToDateTime(value);
-            }
+            set { base.EditValue = IsNull(value) || "".Equals(value) ? null : (object)Convert.ToDateTime(value); }
         }
 
         protected override ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Combo; } }
@@ -676,18 +658,9 @@ namespace DevExpress.XtraEditors
             };
             Box.KeyDown += (s, e) =>
             {
-                int count = Properties.Rows == null ? 0 : Properties.Rows.Count;
                 if (e.KeyCode == Keys.Down && e.Alt || e.KeyCode == Keys.F4)
                 {
                     ShowList();
-                }
-                else if (e.KeyCode == Keys.Down && ItemIndex < count - 1)
-                {
-                    ItemIndex = ItemIndex + 1;
-                }
-                else if (e.KeyCode == Keys.Up && ItemIndex > 0)
-                {
-                    ItemIndex = ItemIndex - 1;
                 }
             };
         }

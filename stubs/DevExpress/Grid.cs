@@ -47,9 +47,7 @@ namespace DevExpress.XtraGrid
             };
             Grid.RowTemplate.Height = 20;
             Grid.DoubleClick += (s, e) => OnDoubleClick(e);
-            Grid.Click += (s, e) => OnClick(e);
             Grid.KeyDown += (s, e) => OnKeyDown(e);
-            Grid.MouseDown += (s, e) => OnMouseDown(e);
             Controls.Add(Grid);
             EmbeddedNavigator = new ControlNavigator();
             RepositoryItems = new RepositoryItemCollection();
@@ -85,10 +83,6 @@ namespace DevExpress.XtraGrid
                 if (mainView == value)
                 {
                     return;
-                }
-                if (mainView != null)
-                {
-                    mainView.Detach();
                 }
                 mainView = value;
                 if (mainView != null)
@@ -148,8 +142,6 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The DataGridView column that shows this column.</summary>
         public DataGridViewColumn GridColumnOfView { get; internal set; }
 
-        public ColumnView View { get; internal set; }
-        public string Name { get; set; }
         public string FieldName { get; set; }
         public AppearanceObject AppearanceCell { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
@@ -183,12 +175,7 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : IEnumerable<GridColumn>
     {
         private readonly List<GridColumn> columns = new List<GridColumn>();
-        private readonly ColumnView view;
 
-        internal GridColumnCollection(ColumnView view)
-        {
-            this.view = view;
-        }
 
         public int Count { get { return columns.Count; } }
 
@@ -206,7 +193,6 @@ namespace DevExpress.XtraGrid.Columns
             columns.Clear();
             foreach (GridColumn c in range)
             {
-                c.View = view;
                 columns.Add(c);
             }
         }
@@ -304,8 +290,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal abstract void Attach(GridControl control);
 
-        internal abstract void Detach();
-
         protected void RaiseDoubleClick(EventArgs e)
         {
             DoubleClick?.Invoke(this, e);
@@ -327,7 +311,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         protected ColumnView()
         {
-            Columns = new GridColumnCollection(this);
+            Columns = new GridColumnCollection();
         }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -372,10 +356,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 rows.ListChanged -= RowsChanged;
             }
             DataTable table = source as DataTable;
-            if (table == null && source is DataSet && ((DataSet)source).Tables.Count > 0)
-            {
-                table = ((DataSet)source).Tables[0];
-            }
             rows = table != null ? new DataView(table) : source as DataView;
             if (rows != null)
             {
@@ -414,7 +394,7 @@ namespace DevExpress.XtraGrid.Views.Base
             List<GridColumn> made = new List<GridColumn>();
             foreach (DataColumn c in table.Columns)
             {
-                made.Add(new GridColumn { FieldName = c.ColumnName, Name = "col" + c.ColumnName });
+                made.Add(new GridColumn { FieldName = c.ColumnName });
             }
             Columns.Fill(made);
             BuildGridColumns();
@@ -447,22 +427,10 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.ColumnWidthChanged += (s, e) => CloseEditor();
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.Sorted += (s, e) => CurrentCellChanged(s, e);
+            grid.Resize += (s, e) => ApplyOptions();
             ApplyOptions();
             BuildGridColumns();
             BindGrid();
-        }
-
-        internal override void Detach()
-        {
-            if (grid != null)
-            {
-                CloseEditor();
-                grid.CellFormatting -= CellFormatting;
-                grid.CurrentCellChanged -= CurrentCellChanged;
-                grid.CellClick -= CellClick;
-                grid.KeyDown -= GridKeyDown;
-                grid = null;
-            }
         }
 
         private void BindGrid()
@@ -498,6 +466,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.Columns.Add(dc);
             }
             syncing = false;
+            ApplyOptions();
         }
 
         private void ColumnChanged(object sender, EventArgs e)
@@ -513,6 +482,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             ShowColumn(c);
+            ApplyOptions();
             grid.InvalidateColumn(c.GridColumnOfView.Index);
         }
 
@@ -691,23 +661,18 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRowCellValue(focused, fieldName);
         }
 
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        public void SetFocusedRowCellValue(GridColumn column, object value)
         {
-            DataRow row = GetDataRow(rowHandle);
+            DataRow row = GetDataRow(focused);
             if (row == null || column == null)
             {
                 return;
             }
             row[column.FieldName] = value ?? DBNull.Value;
-            if (activeEditor != null && editorColumn == column && editorRow == rowHandle)
+            if (activeEditor != null && editorColumn == column && editorRow == focused)
             {
                 activeEditor.SetValueSilently(row[column.FieldName]);
             }
-        }
-
-        public void SetFocusedRowCellValue(GridColumn column, object value)
-        {
-            SetRowCellValue(focused, column, value);
         }
 
         /// <summary>The first row from startRowHandle on whose column holds the value, else GridControl.InvalidRowHandle.</summary>
@@ -1068,17 +1033,45 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Sizes the columns to their contents.</summary>
         public void BestFitColumns()
         {
-            if (Grid != null && !OptionsView.ColumnAutoWidth)
+            if (Grid == null)
             {
-                Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+                return;
             }
+            // With ColumnAutoWidth the columns share the grid's width in proportion to their contents.
+            foreach (DataGridViewColumn dc in Grid.Columns)
+            {
+                int width = TextRenderer.MeasureText(dc.HeaderText, Grid.ColumnHeadersDefaultCellStyle.Font ?? Grid.Font).Width;
+                foreach (DataGridViewRow row in Grid.Rows)
+                {
+                    object text = row.Cells[dc.Index].FormattedValue;
+                    width = Math.Max(width, dc is DataGridViewCheckBoxColumn ? 16 : TextRenderer.MeasureText(Convert.ToString(text), Grid.Font).Width);
+                }
+                width += 12;
+                dc.FillWeight = width;
+                dc.Width = width;
+            }
+            ApplyOptions();
         }
 
         protected override void ApplyOptions()
         {
-            if (Grid != null)
+            if (Grid == null || !OptionsView.ColumnAutoWidth)
             {
-                Grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                return;
+            }
+            // ColumnAutoWidth: the visible columns share the grid's width by their weights (FillWeight).
+            float total = 0;
+            foreach (DataGridViewColumn dc in Grid.Columns)
+            {
+                total += dc.Visible ? dc.FillWeight : 0;
+            }
+            int available = Grid.ClientSize.Width - (Grid.RowCount * Grid.RowTemplate.Height > Grid.ClientSize.Height - Grid.ColumnHeadersHeight ? SystemInformation.VerticalScrollBarWidth : 0) - 2;
+            foreach (DataGridViewColumn dc in Grid.Columns)
+            {
+                if (dc.Visible && total > 0)
+                {
+                    dc.Width = Math.Max(20, (int)(available * dc.FillWeight / total));
+                }
             }
         }
 

@@ -81,7 +81,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         private CharacterCasing characterCasing;
-        private char passwordChar;
 
         public RepositoryItemTextEdit()
         {
@@ -96,11 +95,7 @@ namespace DevExpress.XtraEditors.Repository
             set { characterCasing = value; OnChanged(); }
         }
 
-        public char PasswordChar
-        {
-            get { return passwordChar; }
-            set { passwordChar = value; OnChanged(); }
-        }
+        public char PasswordChar { get; set; }
 
         public override BaseEdit CreateEditor()
         {
@@ -182,11 +177,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowToday { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; private set; }
         public RepositoryItemTimeEdit VistaTimeProperties { get; private set; }
-
-        public override BaseEdit CreateEditor()
-        {
-            return new DateEdit(this);
-        }
     }
 
     public class RepositoryItemLookUpEdit : RepositoryItemButtonEdit
@@ -248,11 +238,6 @@ namespace DevExpress.XtraEditors.Repository
                 Columns.Add(new LookUpColumnInfo(c.ColumnName));
             }
         }
-
-        public override BaseEdit CreateEditor()
-        {
-            return new LookUpEdit(this);
-        }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -283,11 +268,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public RadioGroupItemCollection Items { get; private set; }
-
-        public override BaseEdit CreateEditor()
-        {
-            return new RadioGroup(this);
-        }
     }
 
     public class RepositoryItemCollection : ItemList<RepositoryItem>

@@ -1,11 +1,10 @@
 // Stands in for DevExpress (the DevExpress WinForms controls, which cannot be had): DevExpress.XtraTab, built on
 // WinForms. The tab strip is a WinForms TabControl without content; the pages are panels under it, one shown at a time.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraTab
 {
@@ -37,49 +36,8 @@ namespace DevExpress.XtraTab
         }
     }
 
-    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
+    public class XtraTabPageCollection : ItemList<XtraTabPage>
     {
-        private readonly XtraTabControl owner;
-        private readonly List<XtraTabPage> pages = new List<XtraTabPage>();
-
-        internal XtraTabPageCollection(XtraTabControl owner)
-        {
-            this.owner = owner;
-        }
-
-        public int Count { get { return pages.Count; } }
-
-        public XtraTabPage this[int index] { get { return pages[index]; } }
-
-        public XtraTabPage Add(XtraTabPage page)
-        {
-            pages.Add(page);
-            owner.PageAdded(page);
-            return page;
-        }
-
-        public void AddRange(XtraTabPage[] range)
-        {
-            foreach (XtraTabPage page in range)
-            {
-                Add(page);
-            }
-        }
-
-        public int IndexOf(XtraTabPage page)
-        {
-            return pages.IndexOf(page);
-        }
-
-        public IEnumerator<XtraTabPage> GetEnumerator()
-        {
-            return pages.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return pages.GetEnumerator();
-        }
     }
 
     public class XtraTabControl : Control, ISupportInitialize
@@ -90,7 +48,17 @@ namespace DevExpress.XtraTab
 
         public XtraTabControl()
         {
-            TabPages = new XtraTabPageCollection(this);
+            TabPages = new XtraTabPageCollection();
+            TabPages.Changed += (s, e) =>
+            {
+                foreach (XtraTabPage page in TabPages)
+                {
+                    if (page.Owner != this)
+                    {
+                        PageAdded(page);
+                    }
+                }
+            };
             strip = new TabControl();
             strip.SelectedIndexChanged += (s, e) =>
             {
@@ -140,7 +108,7 @@ namespace DevExpress.XtraTab
         {
         }
 
-        internal void PageAdded(XtraTabPage page)
+        private void PageAdded(XtraTabPage page)
         {
             page.Owner = this;
             Controls.Add(page);
