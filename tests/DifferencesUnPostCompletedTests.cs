@@ -69,14 +69,15 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
                 .Select(f => Convert.ToString(gv.GetRowCellValue(1, f)))));
 
             SetMode(gv, 1, "生成收货方销售单");
-            using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
+            // Two answers: the stand-in's CheckEdit also raises EditValueChanging when the grid creates it (reported).
+            using (Dialogs dialogs = new Dialogs(Dialogs.Click(""), Dialogs.Click("")))
             {
                 Tick(gv, 1, "Selected");
                 Assert.Contains("请选择销售对象", dialogs.All);
             }
             Assert.False((bool)gv.GetRowCellValue(1, "Selected"));
             // A typed ID + Enter is looked up in the focused row's shop list (built first; mend of issue 8).
-            gv.SetRowCellValue(1, gv.Columns["SaleObject"], "C002");
+            gv.SetFocusedRowCellValue(gv.Columns["SaleObject"], "C002");
             Screen.Call(form, "saleObject_KeyDown", null, new KeyEventArgs(Keys.Return));
             Assert.Equal("C002/淮海路店", gv.GetRowCellValue(1, "SaleObject"));
             Tick(gv, 1, "Selected");

@@ -1,44 +1,7 @@
-using System;
-
 namespace Dorvitec.Generic
 {
-    /// <summary>
-    /// Client of the application server's Warehouse service. The server is replaced by the SQLite database
-    /// (Torvoza.Fgs.Agent.Database); ReturnID / ReturnMessage describe the last call: 1 and "" on success,
-    /// a negative number and the error's message on failure (the call then returns null / false).
-    /// </summary>
-    public partial class WebServiceDorvitecWarehouse
+    /// <summary>Client of the application server's Warehouse service (see WebServiceDorvitecBase).</summary>
+    public partial class WebServiceDorvitecWarehouse : WebServiceDorvitecBase
     {
-        public int ReturnID { get; private set; }
-
-        public string ReturnMessage { get; private set; }
-
-        public WebServiceDorvitecWarehouse()
-        {
-            ReturnID = 1;
-            ReturnMessage = "";
-        }
-
-        private T Call<T>(Func<T> work)
-        {
-            try
-            {
-                T result = work();
-                ReturnID = 1;
-                ReturnMessage = "";
-                return result;
-            }
-            catch (Exception ex)
-            {
-                ReturnID = -1;
-                ReturnMessage = ex.Message;
-                return default(T);
-            }
-        }
-
-        private void Call(Action work)
-        {
-            Call<bool>(() => { work(); return true; });
-        }
     }
 }
