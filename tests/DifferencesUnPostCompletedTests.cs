@@ -36,6 +36,11 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
             return t.Rows.Count == 0 ? "" : string.Join("|", t.Rows[0].ItemArray.Select(v => Convert.ToString(v)));
         }
 
+        private static string Cells(GridView gv, int row, params string[] fields)
+        {
+            return string.Join("|", fields.Select(f => Convert.ToString(gv.GetRowCellValue(row, f))));
+        }
+
         private static void Click(Form form, string button)
         {
             Screen.Get<Button>(form, button).PerformClick();
@@ -65,12 +70,10 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
             GridView gv = Screen.Get<GridView>(form, "gvDiffTreatment");
             Click(form, "btnFind");
             Assert.Equal(2, gv.RowCount);
-            Assert.Equal("T1|总仓|南京路店|G2|长裤|5|6|1|False", string.Join("|", new[] { "BillID", "OutItemName", "InItemName", "Goods_No", "Goods_Name", "OutQuantity", "InQuantity", "CompareQuantity", "IsProcessed" }
-                .Select(f => Convert.ToString(gv.GetRowCellValue(1, f)))));
+            Assert.Equal("T1|总仓|南京路店|G2|长裤|5|6|1|False", Cells(gv, 1, "BillID", "OutItemName", "InItemName", "Goods_No", "Goods_Name", "OutQuantity", "InQuantity", "CompareQuantity", "IsProcessed"));
 
             SetMode(gv, 1, "生成收货方销售单");
-            // Two answers: the stand-in's CheckEdit also raises EditValueChanging when the grid creates it (reported).
-            using (Dialogs dialogs = new Dialogs(Dialogs.Click(""), Dialogs.Click("")))
+            using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
             {
                 Tick(gv, 1, "Selected");
                 Assert.Contains("请选择销售对象", dialogs.All);
@@ -89,18 +92,18 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
                 Assert.Contains("成功处理", dialogs.All);
             }
 
+            // The grid reloads the unprocessed lines: none are left.
+            Assert.Equal(0, gv.RowCount);
             Assert.Equal("1|线下实物调整||admin", Row("SELECT IsProcessed, ProcessMode, ProcessBillID, ProcessUser FROM CompareProcess WHERE DetailID = 1"));
-            Assert.Equal(true, gv.GetRowCellValue(0, "IsProcessed"));
-            Assert.Equal("C002", gv.GetRowCellValue(1, "SaleObject"));
-            string bill = (string)gv.GetRowCellValue(1, "ProcessBillID");
-            Assert.Equal("Sale|C001|C002|C002|1|1|G2|1", Row("SELECT b.BillType, b.OutItemID, b.InItemID, b.Customer_ID, b.Quantity, b.Posted, d.Goods_No, d.Quantity FROM Bill b JOIN BillDetail d ON d.BillID = b.BillID WHERE b.BillID = @p0", bill));
-            Assert.Equal("5", Row("SELECT Quantity FROM Stock WHERE ItemID = 'C001' AND Goods_No = 'G2'"));
 
-            // The mode filter sends the chosen item (mend of issue 8): only the offline-adjusted line is listed.
-            Screen.Get<ComboBoxEdit>(form, "cbbProcessMode").SelectedItem = "线下实物调整";
+            // The mode filter sends the chosen item (mend of issue 8): only the sold line is listed, with its bill.
+            Screen.Get<ComboBoxEdit>(form, "cbbProcessMode").SelectedItem = "生成收货方销售单";
             Click(form, "btnFind");
             Assert.Equal(1, gv.RowCount);
-            Assert.Equal("G1", gv.GetRowCellValue(0, "Goods_No"));
+            Assert.Equal("G2|True|C002|admin", Cells(gv, 0, "Goods_No", "IsProcessed", "SaleObject", "ProcessUser"));
+            string bill = (string)gv.GetRowCellValue(0, "ProcessBillID");
+            Assert.Equal("Sale|C001|C002|C002|1|1|G2|1", Row("SELECT b.BillType, b.OutItemID, b.InItemID, b.Customer_ID, b.Quantity, b.Posted, d.Goods_No, d.Quantity FROM Bill b JOIN BillDetail d ON d.BillID = b.BillID WHERE b.BillID = @p0", bill));
+            Assert.Equal("5|1", Row("SELECT Quantity, (SELECT Quantity FROM Stock WHERE ItemID = 'C002') FROM Stock WHERE ItemID = 'C001' AND Goods_No = 'G2'"));
             Tick(gv, 0, "Selected");
             using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
             {
@@ -147,8 +150,7 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
             // Each loss of C001 fits its stock of 1 alone, together they ship 2; W1 has enough of G2.
             DataTable shortfall = CompareProcess.CheckOverStock(rows, "admin").Tables[0];
             Assert.Equal(1, shortfall.Rows.Count);
-            Assert.Equal("C001|南京路店|G1|衬衫|M|2|1", string.Join("|", new[] { "ItemID", "ItemName", "Goods_No", "Goods_Name", "Size", "Q1", "Q2" }
-                .Select(c => shortfall.Rows[0][c])));
+            Assert.Equal("C001|南京路店|G1|衬衫|M|2|1", string.Join("|", "ItemID,ItemName,Goods_No,Goods_Name,Size,Q1,Q2".Split(',').Select(c => shortfall.Rows[0][c])));
         }
 
         private static DataSet Lines(string[] modes, string[] targets)
@@ -190,13 +192,13 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
             TestDb.Fresh(Parties + Transfer("T1", "G1", 10, 8, "G2", 5, 6));
             DataSet stale = Lines(new[] { "线下实物调整", "生成出单－入单" }, new[] { "", "" });
             DataSet first = stale.Copy();
-            first.Tables[0].Rows[1].Delete();
+            first.Tables[0].Rows[0].Delete();
             first.AcceptChanges();
             CompareProcess.ChangeProcess(first, "admin");
-            // The grid still shows line 1 unprocessed: sending it again refuses the whole batch.
+            // The grid still shows line 2 unprocessed: sending it again refuses the whole batch, line 1 included.
             Assert.Throws<InvalidOperationException>(() => CompareProcess.ChangeProcess(stale, "admin"));
-            Assert.Equal("1|1", Row("SELECT COUNT(*), (SELECT COUNT(*) FROM Bill) FROM CompareProcess"));
-            Assert.Equal(1, CompareProcess.GetCompareProcessData(Utility.GetFilterDataSet()).Select("IsProcessed = false").Length);
+            Assert.Equal("1|2", Row("SELECT COUNT(*), (SELECT COUNT(*) FROM Bill) FROM CompareProcess"));
+            Assert.Equal("G1", string.Join(",", CompareProcess.GetCompareProcessData(Utility.GetFilterDataSet()).Select("IsProcessed = false").Select(r => r["Goods_No"])));
         }
 
         [Fact]
@@ -212,13 +214,12 @@ INSERT INTO UnPostApply VALUES ('A1', 'clerk', datetime('now', 'localtime'), 'P1
             Click(form, "btnInquire");
             GridView gv = Screen.Get<GridView>(form, "gvUnPost");
             Assert.Equal(1, gv.RowCount);
-            Assert.Equal("A1|职员|批发单|P1|价格错误|2024-05-02", string.Join("|", new[] { "UnPostApplyID", "UserName", "BillType", "BillNo", "Remark", "BillDate" }
-                .Select(f => Convert.ToString(gv.GetRowCellValue(0, f)))));
+            Assert.Equal("A1|职员|批发单|P1|价格错误|2024-05-02", Cells(gv, 0, "UnPostApplyID", "UserName", "BillType", "BillNo", "Remark", "BillDate"));
             Tick(gv, 0, "Select");
-            using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes")))
+            using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes"), Dialogs.Click("")))
             {
                 Click(form, "btnUnPost");
-                Dialogs.WaitFor(() => gv.RowCount == 0, 1000);
+                Assert.Contains("请确定是否要反审核选中的单据", dialogs.All);
                 Assert.DoesNotContain("失败", dialogs.All);
             }
             Assert.Equal(0, gv.RowCount);
@@ -252,12 +253,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Flag) VALUES
 
         private static string Ids(DataTable table)
         {
-            return string.Join(",", table.Rows.Cast<DataRow>().Select(r => r["BillID"].ToString()));
-        }
-
-        private static string Ids(GridView gv)
-        {
-            return string.Join(",", Enumerable.Range(0, gv.RowCount).Select(i => gv.GetRowCellValue(i, "BillID")));
+            return string.Join(",", table.Rows.Cast<DataRow>().Select(r => r["BillID"]));
         }
 
         [Fact]
@@ -268,9 +264,8 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Flag) VALUES
             form.Show();
             GridView gv = Screen.Get<GridView>(form, "gvMain");
             Click(form, "btn_Query");
-            Assert.Equal("R1,R2", Ids(gv));
-            Assert.Equal("店铺简称", gv.Columns["CustomerAbbrev"].Caption);
-            Assert.Equal("南京路店", gv.GetRowCellValue(0, "CustomerAbbrev"));
+            Assert.Equal("R1,R2", Ids(((DataView)gv.DataSource).Table));
+            Assert.Equal("店铺简称|南京路店", gv.Columns["CustomerAbbrev"].Caption + "|" + gv.GetRowCellValue(0, "CustomerAbbrev"));
             Tick(gv, 0, "Flag");
             using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
             {
@@ -284,7 +279,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Flag) VALUES
             Screen.Get<RadioGroup>(form, "rdgCompleted").SelectedIndex = 1;
             Click(form, "btn_Query");
             gv = Screen.Get<GridView>(form, "gvMain");
-            Assert.Equal("R1,R3", Ids(gv));
+            Assert.Equal("R1,R3", Ids(((DataView)gv.DataSource).Table));
             form.Dispose();
         }
 

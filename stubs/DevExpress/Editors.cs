@@ -803,7 +803,7 @@ namespace DevExpress.XtraEditors
             };
             HookInner(box);
             Controls.Add(box);
-            base.EditValue = false;
+            SetValueSilently(false);
             ApplyProperties();
         }
 
