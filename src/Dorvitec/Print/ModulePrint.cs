@@ -250,6 +250,9 @@ namespace Dorvitec.Print
                     panel.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(20, 10, 20, 10) });
                 }
                 Controls.Add(panel);
+                Button close = new Button { Text = "关闭", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+                Controls.Add(close);
+                CancelButton = close;
             }
 
             protected override void Dispose(bool disposing)
