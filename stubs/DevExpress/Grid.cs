@@ -229,9 +229,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle { get; private set; }
     }
 
-    public class RowCellCustomDrawEventArgs : EventArgs
+    /// <summary>A cell about to be shown, with the appearance its handler may change.</summary>
+    public abstract class CellAppearanceEventArgs : EventArgs
     {
-        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+        protected CellAppearanceEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
         {
             RowHandle = rowHandle;
             Column = column;
@@ -243,6 +244,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; private set; }
         public object CellValue { get; private set; }
         public AppearanceObject Appearance { get; private set; }
+    }
+
+    public class RowCellCustomDrawEventArgs : CellAppearanceEventArgs
+    {
+        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+            : base(rowHandle, column, cellValue, appearance)
+        {
+        }
     }
 
     /// <summary>A view of a GridControl (a Component, not a Control).</summary>
@@ -928,20 +937,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
-    public class RowCellStyleEventArgs : EventArgs
+    public class RowCellStyleEventArgs : CellAppearanceEventArgs
     {
         public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+            : base(rowHandle, column, cellValue, appearance)
         {
-            RowHandle = rowHandle;
-            Column = column;
-            CellValue = cellValue;
-            Appearance = appearance;
         }
-
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object CellValue { get; private set; }
-        public AppearanceObject Appearance { get; private set; }
     }
 
     public class GridOptionsBehavior
