@@ -24,14 +24,20 @@ namespace Torvoza.Fgs.Agent
             return null;
         }
 
+        /// <summary>
+        /// The condition that bill b is visible to the user in parameter {0}: a data right on one of its parties, or a
+        /// supplier bill (suppliers carry no data rights).
+        /// </summary>
+        internal const string VisibleTo = " AND (b.Supply_No <> '' OR EXISTS (SELECT 1 FROM UserDataRight r WHERE r.UserNo = {0}"
+            + " AND r.ObjectID <> '' AND r.ObjectID IN (b.Customer_ID, b.OutItemID, b.InItemID)))";
+
         internal static DataTable Header(DataSet filter, string key, params string[] kinds)
         {
             List<object> args = new List<object> { (Filter(filter, key) ?? "").Trim(), Filter(filter, "__userno") ?? "" };
             args.AddRange(kinds);
             string list = string.Join(",", kinds.Select((k, i) => "@p" + (i + 2)));
             return Database.Query("SELECT b.* FROM Bill b WHERE b.BillID = @p0 AND b.BillType IN (" + list + ")"
-                + " AND (b.Supply_No <> '' OR EXISTS (SELECT 1 FROM UserDataRight r WHERE r.UserNo = @p1 AND r.ObjectID <> ''"
-                + " AND r.ObjectID IN (b.Customer_ID, b.OutItemID, b.InItemID)))", args.ToArray());
+                + string.Format(VisibleTo, "@p1"), args.ToArray());
         }
     }
 

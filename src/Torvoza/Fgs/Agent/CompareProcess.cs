@@ -62,7 +62,7 @@ namespace Torvoza.Fgs.Agent
                 switch (Convert.ToString(row["ID"]).Trim().ToLowerInvariant())
                 {
                     case "__userno":
-                        condition = " AND (b.Supply_No <> '' OR EXISTS (SELECT 1 FROM UserDataRight r WHERE r.UserNo = {0} AND r.ObjectID IN (b.Customer_ID, b.OutItemID, b.InItemID)))";
+                        condition = BillFind.VisibleTo;
                         break;
                     case "billdatebegin":
                         arg = Database.Day(DateTime.Parse(value));
