@@ -70,7 +70,7 @@ CREATE INDEX BillDetail_BillID ON BillDetail (BillID);
 CREATE TABLE HReceivable (Customer_ID TEXT NOT NULL, JieCunDate TEXT NOT NULL, YsAmount NUMERIC NOT NULL DEFAULT 0, DjAmount NUMERIC NOT NULL DEFAULT 0, PRIMARY KEY (Customer_ID, JieCunDate));
 CREATE TABLE HPayable (Supply_No TEXT NOT NULL, JieCunDate TEXT NOT NULL, YFAmount NUMERIC NOT NULL DEFAULT 0, PRIMARY KEY (Supply_No, JieCunDate));
 -- History stock of a warehouse at a date; ForWay 1 = in-transit stock, 0 = stock on hand.
-CREATE TABLE HStock (Warehouse_No TEXT NOT NULL, StockDate TEXT NOT NULL, ForWay INTEGER NOT NULL DEFAULT 0, Goods_No TEXT NOT NULL, ColorID TEXT NOT NULL DEFAULT '', Long TEXT NOT NULL DEFAULT '', Size TEXT NOT NULL DEFAULT '', Quantity NUMERIC NOT NULL DEFAULT 0);
+CREATE TABLE HStock (Warehouse_No TEXT NOT NULL COLLATE NOCASE, StockDate TEXT NOT NULL, ForWay INTEGER NOT NULL DEFAULT 0, Goods_No TEXT NOT NULL, ColorID TEXT NOT NULL DEFAULT '', Long TEXT NOT NULL DEFAULT '', Size TEXT NOT NULL DEFAULT '', Quantity NUMERIC NOT NULL DEFAULT 0);
 CREATE INDEX HStock_Warehouse ON HStock (Warehouse_No, ForWay, StockDate);
 -- Current stock per party (warehouse or shop) and SKU.
 CREATE TABLE Stock (ItemID TEXT NOT NULL, Goods_No TEXT NOT NULL, ColorID TEXT NOT NULL DEFAULT '', Long TEXT NOT NULL DEFAULT '', Size TEXT NOT NULL DEFAULT '', Quantity NUMERIC NOT NULL DEFAULT 0, PRIMARY KEY (ItemID, Goods_No, ColorID, Long, Size));

@@ -58,6 +58,8 @@ namespace Dorvitec.FgsForms.Tests
             {
                 File.WriteAllText(ConfigFile, shipped);
                 File.Delete(PluginFile);
+                File.Delete(Path.Combine(Application.StartupPath, "Report", "pkg-test.txt"));
+                File.Delete(Path.Combine(Application.StartupPath, "Enhancement", "pkg-plugin.dll"));
             }
         }
 

@@ -237,11 +237,11 @@ namespace Dorvitec.FgsForms.Tests
         }
 
         [Fact]
-        public void TickedRegionsListOnlyTheirOpenWarehouses()
+        public void TickedRegionsListOnlyTheirOpenEditableWarehouses()
         {
             TestDb.Fresh("INSERT INTO dictRegion VALUES ('North'), ('South'), ('X''Y');"
-                + "INSERT INTO Warehouse (Warehouse_No, Region, Shutout) VALUES ('W1', 'North', 0), ('W2', 'South', 0), ('W3', 'North', 1), ('W4', 'X''Y', 0);"
-                + "INSERT INTO UserDataRight (UserNo, ObjectID, IsEditRight) VALUES ('admin', 'W1', 1), ('admin', 'W2', 1), ('admin', 'W3', 1), ('admin', 'W4', 1);");
+                + "INSERT INTO Warehouse (Warehouse_No, Region, Shutout) VALUES ('W1', 'North', 0), ('W2', 'South', 0), ('W3', 'North', 1), ('W4', 'X''Y', 0), ('W5', 'North', 0);"
+                + "INSERT INTO UserDataRight (UserNo, ObjectID, IsEditRight) VALUES ('admin', 'W1', 1), ('admin', 'W2', 1), ('admin', 'W3', 1), ('admin', 'W4', 1), ('admin', 'W5', 0);");
             foreach (Func<MainConsole, AreaWorkBase> make in new[] { Closing, Onway })
             {
                 AreaWorkBase work = Open(make);

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace PluginManager
 {
     /// <summary>
-    /// Finds optional plug-ins: public classes in the assemblies of the "Plugins" folder under the
-    /// start-up folder.
+    /// Finds optional plug-ins: public classes in the assemblies of the "Enhancement" folder under the
+    /// start-up folder (where the enhancement plug-ins that FormCreateReportPackage packages are installed).
     /// </summary>
     public class PluginManager
     {
@@ -17,7 +17,7 @@ namespace PluginManager
         /// </summary>
         public object GetPluginFunction(string interfaceName)
         {
-            string folder = Path.Combine(Application.StartupPath, "Plugins");
+            string folder = Path.Combine(Application.StartupPath, "Enhancement");
             if (!Directory.Exists(folder))
             {
                 return null;

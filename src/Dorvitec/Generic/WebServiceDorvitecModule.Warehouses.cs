@@ -1,17 +1,24 @@
 using System.Collections.Generic;
 using System.Data;
-using Torvoza.Fgs.Agent;
 
 namespace Dorvitec.Generic
 {
     public partial class WebServiceDorvitecModule
     {
-        /// <summary>The warehouses not shut out, narrowed by filter.FilterString (SQL, appended as it is).</summary>
+        /// <summary>
+        /// The warehouses the signed-in user may edit and that are not shut out (as the screens' Warehouse.Find
+        /// list), narrowed by filter.FilterString (SQL, appended as it is).
+        /// </summary>
         public WsDorvitecModule.Warehouse[] GetWarehouseListByFilter(WsDorvitecModule.WarehouseFilter filter)
         {
             return Call(() =>
             {
-                DataTable table = Database.Query("SELECT Warehouse_No, Warehouse_Na FROM Warehouse WHERE Shutout = 0" + filter.FilterString + " ORDER BY Warehouse_No");
+                DataSet rights = Dorvitec.Common.Utility.GetFilterDataSet();
+                Dorvitec.Common.Utility.AddFilter("__UserNo", GlobalDorvitec.StaticUserID, rights.Tables[0]);
+                Dorvitec.Common.Utility.AddFilter("IsAgent", GlobalDorvitec.IsAgentMode ? "1" : "0", rights.Tables[0]);
+                Dorvitec.Common.Utility.AddFilter("IsEditRight", "1", rights.Tables[0]);
+                Dorvitec.Common.Utility.AddFilter("Shutout", "0", rights.Tables[0]);
+                DataTable table = Torvoza.Fgs.Agent.Warehouse.Find(rights, filter.FilterString);
                 List<WsDorvitecModule.Warehouse> list = new List<WsDorvitecModule.Warehouse>();
                 foreach (DataRow row in table.Rows)
                 {

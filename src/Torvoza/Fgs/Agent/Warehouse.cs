@@ -9,9 +9,15 @@ namespace Torvoza.Fgs.Agent
         /// <summary>The warehouses the filter keeps (rules: Generic.FindWhere); never null.</summary>
         public static DataTable Find(DataSet filter)
         {
+            return Find(filter, "");
+        }
+
+        /// <summary>The same, further narrowed by the given SQL condition (" AND ..."), appended as it is.</summary>
+        internal static DataTable Find(DataSet filter, string condition)
+        {
             List<object> args = new List<object>();
             string where = Generic.FindWhere(filter, "Warehouse", "Warehouse_No", args);
-            return Database.Query("SELECT Warehouse_No, Warehouse_Na, Region FROM Warehouse" + where + " ORDER BY Warehouse_No", args.ToArray());
+            return Database.Query("SELECT Warehouse_No, Warehouse_Na, Region FROM Warehouse" + where + condition + " ORDER BY Warehouse_No", args.ToArray());
         }
     }
 }
