@@ -124,10 +124,10 @@ INSERT INTO HStock (Warehouse_No, StockDate, ForWay, Goods_No, ColorID, Long, Si
  ('W01', '2026-01-31', 0, 'G1002', '03', '32', 'M', 30),
  ('W03', '2026-03-31', 1, 'G1002', '03', '32', 'M', 12);
 
--- Current stock of every party, from all posted lines (received lines in, shipped lines out).
+-- Current stock of every party, from all posted lines (received lines in at their shipped quantity, shipped lines out).
 INSERT INTO Stock (ItemID, Goods_No, ColorID, Long, Size, Quantity)
 SELECT ItemID, Goods_No, ColorID, Long, Size, SUM(Q) FROM (
- SELECT b.InItemID AS ItemID, d.Goods_No, d.ColorID, d.Long, d.Size, d.InQuantity AS Q FROM Bill b JOIN BillDetail d ON d.BillID = b.BillID
+ SELECT b.InItemID AS ItemID, d.Goods_No, d.ColorID, d.Long, d.Size, d.Quantity AS Q FROM Bill b JOIN BillDetail d ON d.BillID = b.BillID
  WHERE b.Posted = 1 AND b.InItemID <> '' AND b.ReceiveDate <> ''
  UNION ALL
  SELECT b.OutItemID, d.Goods_No, d.ColorID, d.Long, d.Size, -d.Quantity FROM Bill b JOIN BillDetail d ON d.BillID = b.BillID

@@ -64,7 +64,7 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
         [Fact]
         public void DifferencesDialogProcessesTickedLinesIntoBills()
         {
-            TestDb.Fresh(Parties + Transfer("T1", "G1", 10, 8, "G2", 5, 6) + "INSERT INTO Stock (ItemID, Goods_No, Size, Quantity) VALUES ('C001', 'G2', 'M', 6);");
+            TestDb.Fresh(Parties + Transfer("T1", "G1", 10, 8, "G2", 5, 6) + "INSERT INTO Stock (ItemID, Goods_No, Size, Quantity) VALUES ('C001', 'G2', 'M', 5);");
             FormDifferencesTreatment form = new FormDifferencesTreatment();
             form.Show();
             GridView gv = Screen.Get<GridView>(form, "gvDiffTreatment");
@@ -103,7 +103,7 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
             Assert.Equal("G2|True|C002|admin", Cells(gv, 0, "Goods_No", "IsProcessed", "SaleObject", "ProcessUser"));
             string bill = (string)gv.GetRowCellValue(0, "ProcessBillID");
             Assert.Equal("Sale|C001|C002|C002|1|1|G2|1", Row("SELECT b.BillType, b.OutItemID, b.InItemID, b.Customer_ID, b.Quantity, b.Posted, d.Goods_No, d.Quantity FROM Bill b JOIN BillDetail d ON d.BillID = b.BillID WHERE b.BillID = @p0", bill));
-            Assert.Equal("5|1", Row("SELECT Quantity, (SELECT Quantity FROM Stock WHERE ItemID = 'C002') FROM Stock WHERE ItemID = 'C001' AND Goods_No = 'G2'"));
+            Assert.Equal("4|1", Row("SELECT Quantity, (SELECT Quantity FROM Stock WHERE ItemID = 'C002') FROM Stock WHERE ItemID = 'C001' AND Goods_No = 'G2'"));
             Tick(gv, 0, "Selected");
             using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
             {
@@ -205,15 +205,18 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
         public void UnPostDialogUnpostsTheTickedBillAndDropsItsRow()
         {
             TestDb.Fresh(@"
-INSERT INTO Bill (BillID, BillType, BillDate, InputDate, Posted, JiZhang) VALUES ('P1', 'WareOut', '2024-05-02', '2024-05-02 09:00:00', 1, 1);
-INSERT INTO UnPostApply VALUES ('A1', 'clerk', datetime('now', 'localtime'), 'P1', '价格错误', 0), ('A0', 'clerk', '2024-05-03 10:00:00', 'P1', '', 1);");
+INSERT INTO UserDataRight (UserNo, ObjectID, IsEditRight) VALUES ('admin', 'C001', 1);
+INSERT INTO Bill (BillID, BillType, BillDate, InputDate, Customer_ID, Posted, JiZhang) VALUES ('P1', 'WareOut', '2024-05-02', '2024-05-02 09:00:00', 'C001', 1, 1),
+ ('P2', 'WareOut', '2024-05-02', '2024-05-02 09:00:00', 'C002', 1, 1);
+INSERT INTO UnPostApply VALUES ('A1', 'clerk', datetime('now', 'localtime'), 'P1', '价格错误', 0), ('A0', 'clerk', '2024-05-03 10:00:00', 'P1', '', 1),
+ ('A2', 'clerk', datetime('now', 'localtime'), 'P2', '', 0);");
             FormUnPost form = new FormUnPost();
             form.Show();
             Screen.Get<ComboBoxEdit>(form, "cboApplier").SelectedItem = "clerk";
             Screen.Get<ComboBoxEdit>(form, "cboBillType").SelectedItem = "批发单";
             Click(form, "btnInquire");
             GridView gv = Screen.Get<GridView>(form, "gvUnPost");
-            Assert.Equal(1, gv.RowCount);
+            Assert.Equal(1, gv.RowCount); // not A2: admin has no data right on P2's customer
             Assert.Equal("A1|职员|批发单|P1|价格错误|2024-05-02", Cells(gv, 0, "UnPostApplyID", "UserName", "BillType", "BillNo", "Remark", "BillDate"));
             Tick(gv, 0, "Select");
             using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes"), Dialogs.Click("")))
@@ -246,10 +249,11 @@ INSERT INTO UnPostApply VALUES ('A1', 'clerk', '2024-05-03 10:00:00', 'P1', '', 
         private const string Orders = @"
 INSERT INTO Customer (Customer_ID, Abbrev) VALUES ('C001', '南京路店');
 INSERT INTO UserModuleRight (UserNo, ModuleID, RightID) VALUES ('admin', 'ReNewOrder', '');
+INSERT INTO UserDataRight (UserNo, ObjectID, IsEditRight) VALUES ('admin', 'C001', 1);
 INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Flag) VALUES
  ('R1', 'ReNewOrder', date('now', 'localtime'), 'C001', 0), ('R2', 'ReNewOrder', date('now', 'localtime'), 'C001', 0),
  ('R3', 'ReNewOrder', date('now', 'localtime'), 'C001', 1), ('R4', 'ReNewOrder', date('now', 'localtime', '-3 months'), 'C001', 0),
- ('S1', 'Wsorting', date('now', 'localtime'), 'C001', 0);";
+ ('S1', 'Wsorting', date('now', 'localtime'), 'C001', 0), ('R5', 'ReNewOrder', date('now', 'localtime'), 'C002', 0);";
 
         private static string Ids(DataTable table)
         {
@@ -294,7 +298,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Flag) VALUES
             condition.Tables[1].Rows.Add(DateTime.Today.ToString());
             Assert.Equal("R1,R2", Ids(BillFinish.GetUnfinishedBill("ReNewOrder", 0, "admin", condition)));
             Assert.Equal("R3", Ids(BillFinish.GetUnfinishedBill("ReNewOrder", 1, "admin", condition)));
-            Assert.Equal("R1,R2,R3", Ids(BillFinish.GetUnfinishedBill("ReNewOrder", 2, "admin", condition)));
+            Assert.Equal("R1,R2,R3", Ids(BillFinish.GetUnfinishedBill("ReNewOrder", 2, "admin", condition))); // not R5: no data right on C002
             condition.Tables.Add("ORDERCODE").Columns.Add("CODE");
             condition.Tables[2].Rows.Add("R2");
             Assert.Equal("R2", Ids(BillFinish.GetUnfinishedBill("ReNewOrder", 2, "admin", condition)));

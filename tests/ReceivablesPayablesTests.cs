@@ -87,7 +87,8 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
         [Fact]
         public void ReceivablesScreenShowsTheAccountClosesAPeriodAndDeletesIt()
         {
-            Fill("", "R1 WareOut 01-10 C1 +1000 P", "R2 Payment 01-31 C1 -300 P", "R3 WareOut 02-05 C1 +500 P", "R4 WareOut 02-05 C2 +90 P");
+            Fill("INSERT INTO Customer (Customer_ID, Abbrev) VALUES ('C3', 'S3');",
+                "R1 WareOut 01-10 C1 +1000 P", "R2 Payment 01-31 C1 -300 P", "R3 WareOut 02-05 C1 +500 P", "R4 WareOut 02-05 C2 +90 P");
             FormHreceivable work = Open(c => new FormHreceivable(c));
             ButtonEditDorvitec shop = F<ButtonEditDorvitec>(work, "btnAcceptShop");
             shop.Text = "C1";
@@ -99,7 +100,13 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
             Assert.Equal("R1 批发 应收增加,R2 回款 应收减少,R3 批发 应收增加", string.Join(",", ledger.Rows.Cast<DataRow>().Select(r => r["BillID"] + " " + r["Type"] + " " + r["AccountingName"])));
 
             Tab(work, "xtraTabPage2");
-            F<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer").SelectData = Chosen("Customer_ID", "C1", "C2").Tables[0];
+            Torvoza.Eip.CustomerTreeButtonEdit chooser = F<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer");
+            using (new Dialogs(Dialogs.Click("")))
+            {
+                chooser.GetType().GetMethod("ShowPopup", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(chooser, null);
+            }
+            Assert.Equal("C1,C2", Ids(chooser.SelectProperties.DataSource, "Customer_ID")); // not C3: no data right on it
+            chooser.SelectData = Chosen("Customer_ID", "C1", "C2").Tables[0];
             F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
             Assert.Contains("结存成功", Press(work, "butHreceiva"));
             Assert.Equal("C1 2024-01-31 700,C2 2024-01-31 0", Closings("HReceivable"));

@@ -175,7 +175,7 @@ namespace Dorvitec.FgsForms.Tests
 
             Database.Execute("INSERT INTO CompareProcess (DetailID, ProcessMode, IsProcessed) SELECT DetailID, '1', 1 FROM BillDetail WHERE BillID = 'D1'");
             Assert.Contains("结存完成", Balance(work, Dialogs.Click("")));
-            Assert.Equal("W1 G1 9; W1 G2 4; W2 G2 -5", Rows("SELECT Warehouse_No, Goods_No, Quantity FROM HStock ORDER BY 1, 2"));
+            Assert.Equal("W1 G1 9; W1 G2 5; W2 G2 -5", Rows("SELECT Warehouse_No, Goods_No, Quantity FROM HStock ORDER BY 1, 2"));
             work.MainConsole.Close();
         }
 

@@ -7,7 +7,8 @@ namespace Torvoza.Eip
 {
     /// <summary>
     /// Picks several customers: the button lists the customers Torvoza.Fgs.Agent.Customer.Find returns for
-    /// DsAppendFilter with a tick each; SelectData holds the ticked ones (Customer_ID, Abbrev) and the box
+    /// DsAppendFilter and the signed-in user (the user's data rights unless the filter says NotCheckRight=1)
+    /// with a tick each; SelectData holds the ticked ones (Customer_ID, Abbrev) and the box
     /// shows their IDs.
     /// </summary>
     public class CustomerTreeButtonEdit : ButtonEditCheckedMultiSelect
@@ -52,7 +53,9 @@ namespace Torvoza.Eip
 
         protected override void ShowPopup()
         {
-            DataTable customers = Torvoza.Fgs.Agent.Customer.Find(DsAppendFilter ?? BusinessCommon.GetFilterDataSet());
+            DataSet filter = (DsAppendFilter ?? BusinessCommon.GetFilterDataSet()).Copy();
+            Dorvitec.Common.Utility.AddFilter("__UserNo", Dorvitec.Generic.GlobalDorvitec.StaticUserID, filter.Tables[0]);
+            DataTable customers = Torvoza.Fgs.Agent.Customer.Find(filter);
             HashSet<string> chosen = new HashSet<string>(selectData == null ? new string[0] : selectData.Rows.Cast<DataRow>().Select(r => r["Customer_ID"].ToString()));
             SelectProperties.DataSource = customers;
             foreach (DataRow row in customers.Rows)

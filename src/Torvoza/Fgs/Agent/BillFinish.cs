@@ -11,7 +11,7 @@ namespace Torvoza.Fgs.Agent
         private const string CustomerAbbrev = "COALESCE((SELECT Abbrev FROM Customer WHERE Customer_ID = b.{0}), '')";
 
         /// <summary>
-        /// Bills of the kind in the date range (status 0 unfinished, 1 finished, 2 all), with the party columns the kind's
+        /// Bills of the kind the user may see (BillFind.VisibleTo) in the date range (status 0 unfinished, 1 finished, 2 all), with the party columns the kind's
         /// bills use: their warehouse sides, their shop sides (or Customer_ID) and their supplier.
         /// </summary>
         public static DataTable GetUnfinishedBill(string billType, int status, string userId, DataSet condition)
@@ -55,8 +55,8 @@ namespace Torvoza.Fgs.Agent
                 columns.Add("COALESCE((SELECT Supply_Abv FROM Supply WHERE Supply_No = b.Supply_No), '') AS Supply_Abv");
             }
 
-            string sql = "SELECT " + string.Join(", ", columns) + " FROM Bill b WHERE b.BillType = @p0";
-            List<object> args = new List<object> { billType };
+            string sql = "SELECT " + string.Join(", ", columns) + " FROM Bill b WHERE b.BillType = @p0" + string.Format(BillFind.VisibleTo, "@p1");
+            List<object> args = new List<object> { billType, userId ?? "" };
             if (status == 0 || status == 1)
             {
                 sql += " AND b.Flag = @p" + args.Count;

@@ -15,7 +15,8 @@ namespace Torvoza.Fgs.Agent
 
         /// <summary>
         /// SELECT of the quantity per SKU (Goods_No, ColorID, Long, Size, Quantity) of party @p0 at day @p1,
-        /// zero sums left out. On hand: received counted lines minus shipped counted lines; in transit:
+        /// zero sums left out. On hand: received lines minus shipped lines of posted bills, a received line
+        /// counting its shipped quantity (its difference is booked by the difference handling); in transit:
         /// lines of posted bills shipped to the party by then and not received by then.
         /// </summary>
         private static string QuantitySql(bool forWay)
@@ -27,7 +28,7 @@ namespace Torvoza.Fgs.Agent
                     + " GROUP BY d.Goods_No, d.ColorID, d.Long, d.Size HAVING SUM(d.Quantity) <> 0";
             }
             return "SELECT Goods_No, ColorID, Long, Size, SUM(Q) AS Quantity FROM ("
-                + "SELECT d.Goods_No, d.ColorID, d.Long, d.Size, d.InQuantity AS Q FROM BillDetail d JOIN Bill b ON b.BillID = d.BillID"
+                + "SELECT d.Goods_No, d.ColorID, d.Long, d.Size, d.Quantity AS Q FROM BillDetail d JOIN Bill b ON b.BillID = d.BillID"
                 + " WHERE b.Posted = 1 AND b.InItemID = @p0 AND b.ReceiveDate <> '' AND b.ReceiveDate <= @p1"
                 + " UNION ALL SELECT d.Goods_No, d.ColorID, d.Long, d.Size, -d.Quantity FROM BillDetail d JOIN Bill b ON b.BillID = d.BillID"
                 + " WHERE b.Posted = 1 AND b.OutItemID = @p0 AND b.BillDate <= @p1)"

@@ -25,15 +25,18 @@ namespace Torvoza.Fgs.Agent
             return Database.Query("SELECT DISTINCT " + BillTypeName + " AS BillType" + Applications + " AND b.BillID IS NOT NULL ORDER BY 1");
         }
 
-        /// <summary>Pending applications; empty applier / bill type = any; application days from..to inclusive.</summary>
+        /// <summary>
+        /// Pending applications for bills the user may see (BillFind.VisibleTo); empty applier / bill type = any;
+        /// application days from..to inclusive.
+        /// </summary>
         public static DataTable SelectUnPostApplyList(string applier, string billType, DateTime from, DateTime to, string userId)
         {
             return Database.Query(
                 "SELECT a.UnPostApplyID, a.UnPostApplyUser, COALESCE(u.UserName, '') AS UserName, a.UnPostApplyDate, " + BillTypeName + " AS BillType," +
                 " a.BillID AS BillNo, a.Remark, COALESCE(b.InputDate, '') AS BillInputDate, COALESCE(b.BillDate, '') AS BillDate" + Applications +
                 " AND substr(a.UnPostApplyDate, 1, 10) BETWEEN @p0 AND @p1 AND (@p2 = '' OR a.UnPostApplyUser = @p2)" +
-                " AND (@p3 = '' OR " + BillTypeName + " = @p3) ORDER BY a.UnPostApplyDate, a.UnPostApplyID",
-                Database.Day(from), Database.Day(to), applier ?? "", billType ?? "");
+                " AND (@p3 = '' OR " + BillTypeName + " = @p3)" + string.Format(BillFind.VisibleTo, "@p4") + " ORDER BY a.UnPostApplyDate, a.UnPostApplyID",
+                Database.Day(from), Database.Day(to), applier ?? "", billType ?? "", userId ?? "");
         }
 
         /// <summary>Sets the application's bill back to unposted and unbooked and marks the application done; error names the bill on refusal.</summary>
