@@ -451,6 +451,12 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             grid.DataSource = updating > 0 ? null : rows;
             syncing = false;
+            if (rows != null)
+            {
+                // Follows the row changes after the grid has, so that the focus moves among the grid's rows.
+                rows.ListChanged -= RowsChanged;
+                rows.ListChanged += RowsChanged;
+            }
         }
 
         private void BuildGridColumns()
