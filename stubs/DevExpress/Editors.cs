@@ -148,6 +148,12 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>In a grid cell the editor gets its keys, Enter included, as KeyDown; the grid does not take them first.</summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            return !(Parent is DataGridView) && base.ProcessDialogKey(keyData);
+        }
+
         internal void HookInner(Control inner)
         {
             inner.KeyDown += InnerKeyDown;
