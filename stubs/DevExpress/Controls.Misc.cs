@@ -216,9 +216,11 @@ namespace DevExpress.XtraEditors
                 Controls.Add(new PictureBox { Image = shown.ToBitmap(), Location = new Point(12, 12), Size = new Size(32, 32) });
                 left = 56;
             }
-            Label label = new Label { Name = "text", Text = text ?? "", AutoSize = true, MaximumSize = new Size(420, 0), Location = new Point(left, 16) };
+            // Sized, not AutoSize: under Mono an AutoSize label draws one line, cut off where text without spaces does not fit.
+            Label label = new Label { Name = "text", Text = text ?? "", Location = new Point(left, 16) };
             Controls.Add(label);
             Size textSize = label.GetPreferredSize(new Size(420, 0));
+            label.Size = textSize;
 
             int buttonsWidth = results.Length * 81 - 6;
             int width = Math.Max(left + textSize.Width + 16, buttonsWidth + 24);
