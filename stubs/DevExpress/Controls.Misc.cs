@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { None }
 
     /// <summary>Button (a WinForms Button, so an IButtonControl); Appearance.ForeColor colours its text.</summary>
     public class SimpleButton : Button
@@ -47,7 +47,7 @@ namespace DevExpress.XtraEditors
                     ForeColor = Appearance.ForeColor;
                 }
                 HorzAlignment h = Appearance.TextOptions.HAlignment;
-                TextAlign = h == HorzAlignment.Far ? ContentAlignment.MiddleRight : h == HorzAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+                TextAlign = h == HorzAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
             };
         }
 
@@ -163,11 +163,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; private set; }
     }
 
-    /// <summary>Type of GridControl.EmbeddedNavigator; not shown.</summary>
-    public class ControlNavigator : Control
-    {
-    }
-
     /// <summary>Modal message box: a managed Form with the text, caption, icon and buttons, returning the answer.</summary>
     public static class XtraMessageBox
     {
@@ -200,15 +195,11 @@ namespace DevExpress.XtraEditors
             DialogResult[] results;
             switch (buttons)
             {
-                case MessageBoxButtons.OKCancel: results = new[] { DialogResult.OK, DialogResult.Cancel }; break;
                 case MessageBoxButtons.YesNo: results = new[] { DialogResult.Yes, DialogResult.No }; break;
-                case MessageBoxButtons.YesNoCancel: results = new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }; break;
-                case MessageBoxButtons.RetryCancel: results = new[] { DialogResult.Retry, DialogResult.Cancel }; break;
-                case MessageBoxButtons.AbortRetryIgnore: results = new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }; break;
                 default: results = new[] { DialogResult.OK }; break;
             }
 
-            Icon shown = icon == MessageBoxIcon.Error ? SystemIcons.Error : icon == MessageBoxIcon.Warning ? SystemIcons.Warning
+            Icon shown = icon == MessageBoxIcon.Error ? SystemIcons.Error
                 : icon == MessageBoxIcon.Question ? SystemIcons.Question : icon == MessageBoxIcon.Information ? SystemIcons.Information : null;
             int left = 12;
             if (shown != null)
@@ -236,9 +227,9 @@ namespace DevExpress.XtraEditors
                 made.Add(b);
                 x += 81;
             }
-            int def = defaultButton == MessageBoxDefaultButton.Button3 ? 2 : defaultButton == MessageBoxDefaultButton.Button2 ? 1 : 0;
+            int def = defaultButton == MessageBoxDefaultButton.Button2 ? 1 : 0;
             AcceptButton = made[Math.Min(def, made.Count - 1)];
-            Button cancel = made.Find(b => b.DialogResult == DialogResult.Cancel) ?? made.Find(b => b.DialogResult == DialogResult.No);
+            Button cancel = made.Find(b => b.DialogResult == DialogResult.No);
             if (made.Count == 1)
             {
                 cancel = made[0];

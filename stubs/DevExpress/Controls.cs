@@ -7,11 +7,11 @@ using System.ComponentModel;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Ellipsis, Combo, DropDown, OK, Close, Delete }
+    public enum ButtonPredefines { Ellipsis, Combo }
 
-    public enum EditValueChangedFiringMode { Default, Buffered }
+    public enum EditValueChangedFiringMode { Buffered }
 
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum TextEditStyles { Standard, DisableTextEditor }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
@@ -19,23 +19,15 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ButtonPressedEventArgs : EventArgs
     {
-        public ButtonPressedEventArgs(EditorButton button)
-        {
-            Button = button;
-        }
-
-        public EditorButton Button { get; private set; }
     }
 
     public class ChangingEventArgs : CancelEventArgs
     {
-        public ChangingEventArgs(object oldValue, object newValue)
+        public ChangingEventArgs(object newValue)
         {
-            OldValue = oldValue;
             NewValue = newValue;
         }
 
-        public object OldValue { get; private set; }
         public object NewValue { get; set; }
     }
 
@@ -165,7 +157,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, Numeric, DateTime, RegEx, Simple }
+    public enum MaskType { Numeric }
 
     public class MaskProperties
     {

@@ -18,13 +18,9 @@ namespace DevExpress.XtraEditors
         private readonly EventHandler propertiesChanged;
         private object editValue;
 
-        public BaseEdit() : this(null)
-        {
-        }
-
         internal BaseEdit(RepositoryItem item)
         {
-            properties = item ?? new RepositoryItem();
+            properties = item;
             propertiesChanged = (s, e) => ApplyProperties();
             properties.Changed += propertiesChanged;
             SetStyle(ControlStyles.Selectable, false);
@@ -72,7 +68,7 @@ namespace DevExpress.XtraEditors
             {
                 return true;
             }
-            if (!properties.RaiseEditValueChanging(this, new ChangingEventArgs(editValue, value)))
+            if (!properties.RaiseEditValueChanging(this, new ChangingEventArgs(value)))
             {
                 ShowValue();
                 return false;
@@ -199,13 +195,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public string SelectedText { get { return Box.SelectedText; } }
-
-        public void SelectAll()
-        {
-            Box.SelectAll();
-        }
-
         /// <summary>Text set in code: the value it stands for.</summary>
         protected virtual void SetText(string text)
         {
@@ -278,7 +267,7 @@ namespace DevExpress.XtraEditors
             Box.ReadOnly = base.Properties.ReadOnly || !TextEditable;
             Box.BackColor = base.Properties.ReadOnly ? SystemColors.Control : SystemColors.Window;
             HorzAlignment h = base.Properties.Appearance.TextOptions.HAlignment;
-            Box.TextAlign = h == HorzAlignment.Far ? HorizontalAlignment.Right : h == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+            Box.TextAlign = h == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }
 
         /// <summary>Whether the user may type into the text box.</summary>
@@ -313,15 +302,9 @@ namespace DevExpress.XtraEditors
 
         protected override bool TextEditable { get { return Properties.TextEditStyle == TextEditStyles.Standard; } }
 
-        /// <summary>Clicks the given button (index into Properties.Buttons) as the mouse would.</summary>
-        public void PerformClick(EditorButton button)
-        {
-            OnButtonClick(button);
-        }
-
         protected virtual void OnButtonClick(EditorButton button)
         {
-            Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(button));
+            Properties.RaiseButtonClick(this, new ButtonPressedEventArgs());
         }
 
         protected override void ApplyProperties()
@@ -349,7 +332,7 @@ namespace DevExpress.XtraEditors
                     Dock = DockStyle.Right,
                     Width = 18,
                     TabStop = false,
-                    Text = b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown ? "▼" : "…",
+                    Text = b.Kind == ButtonPredefines.Combo ? "▼" : "…",
                     Font = new Font(FontFamily.GenericSansSerif, 6f),
                     FlatStyle = FlatStyle.Flat
                 };

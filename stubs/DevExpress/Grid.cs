@@ -49,8 +49,6 @@ namespace DevExpress.XtraGrid
             Grid.DoubleClick += (s, e) => OnDoubleClick(e);
             Grid.KeyDown += (s, e) => OnKeyDown(e);
             Controls.Add(Grid);
-            EmbeddedNavigator = new ControlNavigator();
-            RepositoryItems = new RepositoryItemCollection();
             ViewCollection = new ViewRepositoryCollection();
             Size = new Size(400, 200);
         }
@@ -58,8 +56,6 @@ namespace DevExpress.XtraGrid
         /// <summary>The DataGridView that shows the rows.</summary>
         public DataGridView Grid { get; private set; }
 
-        public ControlNavigator EmbeddedNavigator { get; private set; }
-        public RepositoryItemCollection RepositoryItems { get; private set; }
         public ViewRepositoryCollection ViewCollection { get; private set; }
 
         public object DataSource
@@ -87,10 +83,6 @@ namespace DevExpress.XtraGrid
                 mainView = value;
                 if (mainView != null)
                 {
-                    if (ViewCollection.IndexOf(mainView) < 0)
-                    {
-                        ViewCollection.Add(mainView);
-                    }
                     mainView.GridControl = this;
                     mainView.SetDataSource(dataSource);
                 }
@@ -179,8 +171,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public int Count { get { return columns.Count; } }
 
-        public GridColumn this[int index] { get { return columns[index]; } }
-
         public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
 
         public GridColumn ColumnByFieldName(string fieldName)
@@ -211,47 +201,12 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Never }
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
-
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
-            FocusedRowHandle = focusedRowHandle;
-        }
-
-        public int PrevFocusedRowHandle { get; private set; }
-        public int FocusedRowHandle { get; private set; }
-    }
-
-    /// <summary>A cell about to be shown, with the appearance its handler may change.</summary>
-    public abstract class CellAppearanceEventArgs : EventArgs
-    {
-        protected CellAppearanceEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
-        {
-            RowHandle = rowHandle;
-            Column = column;
-            CellValue = cellValue;
-            Appearance = appearance;
-        }
-
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object CellValue { get; private set; }
-        public AppearanceObject Appearance { get; private set; }
-    }
-
-    public class RowCellCustomDrawEventArgs : CellAppearanceEventArgs
-    {
-        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
-            : base(rowHandle, column, cellValue, appearance)
-        {
-        }
     }
 
     /// <summary>A view of a GridControl (a Component, not a Control).</summary>
@@ -284,9 +239,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        /// <summary>A DataView over the bound DataTable, or null.</summary>
-        public virtual object DataSource { get { return null; } }
-
         public void BeginInit()
         {
         }
@@ -311,8 +263,6 @@ namespace DevExpress.XtraGrid.Views.Base
         private DataView rows;
         private DataGridView grid;
         private int focused = GridControl.InvalidRowHandle;
-        private int lastCount;
-        private int updating;
         private bool syncing;
         private BaseEdit activeEditor;
         private GridColumn editorColumn;
@@ -324,11 +274,11 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event EventHandler RowCountChanged;
 
         public GridColumnCollection Columns { get; private set; }
 
-        public override object DataSource { get { return rows; } }
+        /// <summary>A DataView over the bound DataTable, or null.</summary>
+        public object DataSource { get { return rows; } }
 
         public int RowCount { get { return rows == null ? 0 : rows.Count; } }
 
@@ -375,11 +325,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             BindGrid();
-            CountChanged();
-            int prev = focused;
             focused = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
             SyncGridFocus();
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
         }
 
         private bool SameFields(DataTable table)
@@ -449,7 +397,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             syncing = true;
-            grid.DataSource = updating > 0 ? null : rows;
+            grid.DataSource = rows;
             syncing = false;
             if (rows != null)
             {
@@ -569,19 +517,9 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
-            CountChanged();
             if (focused >= RowCount || (focused < 0 && RowCount > 0))
             {
                 Focus(RowCount - 1, false);
-            }
-        }
-
-        private void CountChanged()
-        {
-            if (RowCount != lastCount)
-            {
-                lastCount = RowCount;
-                RowCountChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -603,13 +541,12 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 CloseEditor();
             }
-            int prev = focused;
             focused = handle;
             if (!fromGrid)
             {
                 SyncGridFocus();
             }
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
         }
 
         private void SyncGridFocus()
@@ -690,32 +627,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        /// <summary>The first row from startRowHandle on whose column holds the value, else GridControl.InvalidRowHandle.</summary>
-        public int LocateByValue(int startRowHandle, GridColumn column, object value)
-        {
-            if (column != null)
-            {
-                for (int i = Math.Max(0, startRowHandle); i < RowCount; i++)
-                {
-                    object v = GetRowCellValue(i, column.FieldName);
-                    if (Equals(v, value) || (value != null && v != null && v.ToString() == value.ToString()))
-                    {
-                        return i;
-                    }
-                }
-            }
-            return GridControl.InvalidRowHandle;
-        }
-
-        public void DeleteRow(int rowHandle)
-        {
-            if (rows != null && rowHandle >= 0 && rowHandle < rows.Count)
-            {
-                CloseEditor();
-                rows[rowHandle].Delete();
-            }
-        }
-
         /// <summary>Ends the editing of the focused cell; its value is in the row.</summary>
         public bool PostEditor()
         {
@@ -735,25 +646,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.BindingContext[rows].EndCurrentEdit();
             }
             return true;
-        }
-
-        public void BeginDataUpdate()
-        {
-            updating++;
-            if (updating == 1)
-            {
-                CloseEditor();
-                BindGrid();
-            }
-        }
-
-        public void EndDataUpdate()
-        {
-            if (updating > 0 && --updating == 0)
-            {
-                BindGrid();
-                SyncGridFocus();
-            }
         }
 
         public void CloseEditor()
@@ -835,7 +727,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 using (BaseEdit sender = column.ColumnEdit.CreateEditor())
                 {
                     sender.SetValueSilently(old);
-                    if (!column.ColumnEdit.RaiseEditValueChanging(sender, new ChangingEventArgs(old, value)))
+                    if (!column.ColumnEdit.RaiseEditValueChanging(sender, new ChangingEventArgs(value)))
                     {
                         return;
                     }
@@ -918,7 +810,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 BackColor = c.AppearanceCell.BackColor,
                 ForeColor = c.AppearanceCell.ForeColor
             };
-            StyleCell(e.RowIndex, c, GetRowCellValue(e.RowIndex, c.FieldName), appearance);
+            StyleCell(e.RowIndex, appearance);
             if (!appearance.BackColor.IsEmpty)
             {
                 e.CellStyle.BackColor = appearance.BackColor;
@@ -931,7 +823,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Lets the view's events choose the colours of a cell.</summary>
-        protected virtual void StyleCell(int rowHandle, GridColumn column, object value, AppearanceObject appearance)
+        protected virtual void StyleCell(int rowHandle, AppearanceObject appearance)
         {
         }
     }
@@ -939,16 +831,19 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
-    public class RowCellStyleEventArgs : CellAppearanceEventArgs
+    /// <summary>A cell about to be shown, with the appearance its handler may change.</summary>
+    public class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
-            : base(rowHandle, column, cellValue, appearance)
+        public RowCellStyleEventArgs(int rowHandle, AppearanceObject appearance)
         {
+            RowHandle = rowHandle;
+            Appearance = appearance;
         }
+
+        public int RowHandle { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
     }
 
     public class GridOptionsBehavior
@@ -962,7 +857,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { editable = value; Changed?.Invoke(this, EventArgs.Empty); }
         }
 
-        public bool AllowIncrementalSearch { get; set; }
         public bool FocusLeaveOnTab { get; set; }
     }
 
@@ -1025,7 +919,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public event RowCellStyleEventHandler RowCellStyle;
-        public event RowCellCustomDrawEventHandler CustomDrawCell;
 
         public GridOptionsBehavior OptionsBehavior { get; private set; }
         public GridOptionsCustomization OptionsCustomization { get; private set; }
@@ -1033,7 +926,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsSelection OptionsSelection { get; private set; }
         public GridOptionsView OptionsView { get; private set; }
         public GridViewAppearances Appearance { get; private set; }
-        public DrawFocusRectStyle FocusRectStyle { get; set; }
 
         protected override bool Editable { get { return OptionsBehavior.Editable; } }
 
@@ -1082,10 +974,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        protected override void StyleCell(int rowHandle, GridColumn column, object value, AppearanceObject appearance)
+        protected override void StyleCell(int rowHandle, AppearanceObject appearance)
         {
-            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, column, value, appearance));
-            CustomDrawCell?.Invoke(this, new RowCellCustomDrawEventArgs(rowHandle, column, value, appearance));
+            RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(rowHandle, appearance));
         }
     }
 }

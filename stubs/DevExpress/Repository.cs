@@ -29,9 +29,7 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler EditValueChanged;
         public event KeyEventHandler KeyDown;
 
-        public string Name { get; set; }
         public AppearanceObject Appearance { get; private set; }
-        public bool AutoHeight { get; set; }
         public FormatInfo DisplayFormat { get; private set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
 
@@ -96,11 +94,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public char PasswordChar { get; set; }
-
-        public override BaseEdit CreateEditor()
-        {
-            return new TextEdit(this);
-        }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -169,7 +162,6 @@ namespace DevExpress.XtraEditors.Repository
         {
             CalendarTimeProperties = new RepositoryItemTimeEdit();
             VistaTimeProperties = new RepositoryItemTimeEdit();
-            AllowNullInput = DefaultBoolean.Default;
             ShowToday = true;
         }
 
@@ -268,9 +260,5 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public RadioGroupItemCollection Items { get; private set; }
-    }
-
-    public class RepositoryItemCollection : ItemList<RepositoryItem>
-    {
     }
 }

@@ -12,14 +12,6 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; private set; }
-        public XtraTabPage Page { get; private set; }
     }
 
     public class XtraTabPage : Panel
@@ -84,12 +76,11 @@ namespace DevExpress.XtraTab
                 {
                     return;
                 }
-                XtraTabPage prev = selected;
                 selected = value;
                 ShowSelected();
                 if (TabPages.IndexOf(value) >= 0)
                 {
-                    SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, value));
+                    SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
                 }
             }
         }

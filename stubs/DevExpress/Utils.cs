@@ -6,11 +6,11 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
+    public enum DefaultBoolean { True, False }
 
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Custom }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Far }
 
     public class AppearanceOptions
     {
