@@ -10,10 +10,7 @@ namespace Dorvitec.Windows
     /// </summary>
     public enum ToolsPosition
     {
-        Top,
-        Bottom,
-        Left,
-        Right
+        Bottom
     }
 
     /// <summary>
@@ -32,10 +29,7 @@ namespace Dorvitec.Windows
             StartPosition = FormStartPosition.CenterScreen;
             workPanel.Dock = DockStyle.Fill;
             Controls.Add(workPanel);
-            AddToolPanel(ToolsPosition.Top, DockStyle.Top, 40);
             AddToolPanel(ToolsPosition.Bottom, DockStyle.Bottom, 40);
-            AddToolPanel(ToolsPosition.Left, DockStyle.Left, 120);
-            AddToolPanel(ToolsPosition.Right, DockStyle.Right, 120);
         }
 
         public GlobalDorvitec globalDorvitec { get; private set; }
@@ -84,13 +78,9 @@ namespace Dorvitec.Windows
             Size size = work.Size;
             foreach (Panel panel in toolPanels.Values)
             {
-                if (panel.Visible && (panel.Dock == DockStyle.Top || panel.Dock == DockStyle.Bottom))
+                if (panel.Visible)
                 {
                     size.Height += panel.Height;
-                }
-                else if (panel.Visible)
-                {
-                    size.Width += panel.Width;
                 }
             }
             work.Dock = DockStyle.Fill;

@@ -21,25 +21,11 @@ namespace Torvoza.Controls
             ShowInTaskbar = false;
 
             DataTable table = properties.Table;
-            if (properties.VisibleColumns != null)
+            foreach (string name in properties.VisibleColumns)
             {
-                foreach (string name in properties.VisibleColumns)
+                if (table.Columns.Contains(name))
                 {
-                    if (table.Columns.Contains(name))
-                    {
-                        GridHelper.AddColumn(grid, table.Columns[name], properties.CaptionOf(name), true);
-                    }
-                }
-            }
-            else
-            {
-                GridHelper.AddColumn(grid, table.Columns[selColumn], properties.CaptionOf(selColumn), true);
-                foreach (DataColumn c in table.Columns)
-                {
-                    if (c.ColumnName != selColumn)
-                    {
-                        GridHelper.AddColumn(grid, c, properties.CaptionOf(c.ColumnName), true);
-                    }
+                    GridHelper.AddColumn(grid, table.Columns[name], properties.CaptionOf(name), true);
                 }
             }
             grid.DataSource = new DataView(table);

@@ -17,13 +17,13 @@ namespace Torvoza.Controls
             get { return "IsSelected"; }
         }
 
-        /// <summary>A DataTable (or a DataView of one); every row starts unticked.</summary>
+        /// <summary>A DataTable; every row starts unticked.</summary>
         public object DataSource
         {
             get { return table; }
             set
             {
-                table = value is DataView ? ((DataView)value).Table : value as DataTable;
+                table = value as DataTable;
                 if (table != null && !table.Columns.Contains(SelColName))
                 {
                     DataColumn column = table.Columns.Add(SelColName, typeof(bool));
@@ -39,7 +39,7 @@ namespace Torvoza.Controls
         /// <summary>Column captions by column name (a column not listed shows its name).</summary>
         public Dictionary<string, string> DataSourceCaptions { get; set; }
 
-        /// <summary>The columns the list shows, in order; null shows all.</summary>
+        /// <summary>The columns the list shows, in order.</summary>
         public List<string> VisibleColumns { get; set; }
 
         /// <summary>The column whose ticked values the box shows.</summary>
@@ -67,7 +67,7 @@ namespace Torvoza.Controls
 
         /// <summary>
         /// The ticked rows: the visible columns first (so the value column is column 0), then the others;
-        /// the tick column only when withSelColumn.
+        /// without the tick column.
         /// </summary>
         public DataTable GetSelectedDataTable(bool withSelColumn)
         {
@@ -75,12 +75,8 @@ namespace Torvoza.Controls
             {
                 return new DataTable();
             }
-            List<string> names = (VisibleColumns ?? new List<string>()).Where(n => n != SelColName && table.Columns.Contains(n)).ToList();
+            List<string> names = VisibleColumns.Where(n => n != SelColName && table.Columns.Contains(n)).ToList();
             names.AddRange(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(n => n != SelColName && !names.Contains(n)));
-            if (withSelColumn)
-            {
-                names.Add(SelColName);
-            }
             DataView view = new DataView(table, "[" + SelColName + "] = true", "", DataViewRowState.CurrentRows);
             return view.ToTable(false, names.ToArray());
         }
