@@ -14,7 +14,7 @@ namespace Dorvitec.Generic
 
         public static string StaticUserID { get; private set; } = "";
 
-        /// <summary>Agent (channel) mode; false unless the host sets it.</summary>
+        /// <summary>Agent (channel) mode; always false: no host sets it.</summary>
         public static bool IsAgentMode { get; }
 
         public string UserID { get; set; }
