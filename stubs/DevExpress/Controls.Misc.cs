@@ -58,8 +58,9 @@ namespace DevExpress.XtraEditors
             get { return autoSizeMode; }
             set
             {
+                // None, the only mode there is, turns the label's auto-size off.
                 autoSizeMode = value;
-                AutoSize = value != LabelAutoSizeMode.None;
+                AutoSize = false;
             }
         }
     }
