@@ -35,6 +35,7 @@ namespace Dorvitec.FgsForms
             Thread.Sleep( 100 );
             if ( XtraMessageBox.Show( "是否创建报表程序压缩包？", "提示", MessageBoxButtons.YesNo ,MessageBoxIcon.Question ) == DialogResult.Yes )
             {
+                ZipOutputStream ZipReportPackageStream = null;
                 try //可能因文件被占用不能创建
                 {
                     SaveFileDialog FormSaveFile = new SaveFileDialog();
@@ -62,7 +63,7 @@ namespace Dorvitec.FgsForms
                                 // The archive is created at the chosen path only after the
                                 // configuration has been found and holds at least one row, so an
                                 // existing file at that path is replaced only then.
-                                ZipOutputStream ZipReportPackageStream = new ZipOutputStream( File.Create( FormSaveFile.FileName ) );
+                                ZipReportPackageStream = new ZipOutputStream( File.Create( FormSaveFile.FileName ) );
                                 ZipReportPackageStream.SetLevel( 5 );
                                 foreach ( DataRow Dr_ReportFile in Ds_ReportFile.Tables["MyDorvitecReport"].Rows )
                                 {
@@ -144,6 +145,18 @@ namespace Dorvitec.FgsForms
                 }
                 catch ( Exception ex )
                 {
+                    // A file that cannot be read stops the package; the archive is closed so its
+                    // file is not left open, also when closing fails in turn.
+                    if ( ZipReportPackageStream != null )
+                    {
+                        try
+                        {
+                            ZipReportPackageStream.Close();
+                        }
+                        catch
+                        {
+                        }
+                    }
                     XtraMessageBox.Show( ex.Message, "提示", MessageBoxButtons.OK ,MessageBoxIcon.Information );
                 }
             }

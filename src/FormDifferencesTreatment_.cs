@@ -380,7 +380,7 @@ namespace Dorvitec.FgsForms
                 DataRow dr = f.DataRowReturn;
                 gvDiffTreatment.SetFocusedRowCellValue(gvDiffTreatment.Columns["SaleObject"], dr["ShopID"].ToString().Trim());
             }
-            f.Close();
+            f.Dispose();
         }
 
         private void saleObject_KeyDown(object sender, KeyEventArgs e)
@@ -407,8 +407,14 @@ namespace Dorvitec.FgsForms
         #region 处理差异表
         private void btnProcess_Click(object sender, EventArgs e)
         {
-            string selected = gvDiffTreatment.GetFocusedRowCellValue("Selected").ToString().Trim();
-            string processMode = gvDiffTreatment.GetFocusedRowCellValue("ProcessMode").ToString().Trim();
+            string selected = ConvertService.ConvertToString(gvDiffTreatment.GetFocusedRowCellValue("Selected")).Trim();
+            string processMode = ConvertService.ConvertToString(gvDiffTreatment.GetFocusedRowCellValue("ProcessMode")).Trim();
+            // Before any query the grid has no table to process.
+            if (gvDiffTreatment.DataSource == null)
+            {
+                XtraMessageBox.Show("当前表中没有数据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             DataSet processDataSet = new DataSet();
             DataTable processDataTable = ((DataView)gvDiffTreatment.DataSource).Table;
             // A selected row that is already processed stops the whole run. Processed rows are
@@ -432,11 +438,11 @@ namespace Dorvitec.FgsForms
                 XtraMessageBox.Show("未选中单据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            string saleObject = gvDiffTreatment.GetFocusedRowCellValue("SaleObject").ToString().Trim();
+            string saleObject = ConvertService.ConvertToString(gvDiffTreatment.GetFocusedRowCellValue("SaleObject")).Trim();
             // This check covers every row in the table, not only the selected ones. Any row set to
-            // one of the two sale-bill methods with an empty SaleObject blocks processing, even
-            // when that row is not ticked.
-            if (processDataTable.Select("(ProcessMode ='生成收货方销售单' or ProcessMode = '生成出货方销售单') and SaleObject =''").Length != 0)
+            // one of the two sale-bill methods with an empty or null SaleObject blocks processing,
+            // even when that row is not ticked.
+            if (processDataTable.Select("(ProcessMode ='生成收货方销售单' or ProcessMode = '生成出货方销售单') and (SaleObject is null or SaleObject ='')").Length != 0)
             {
                 XtraMessageBox.Show("请选择销售对象", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -528,16 +534,15 @@ namespace Dorvitec.FgsForms
                 string txt = btnAcceptShop.Text;
                 if (txt != "")
                 {
-                    // The ID is taken before the '/', but the full text is passed to the lookup.
+                    // The ID is taken before the '/', and only the ID is looked up.
                     _ShopID = txt.Split('/')[0];
-                    btnAcceptShop.Text = GenericObject.GetTheName(_SmallData.Tables["Shop"], txt);
+                    btnAcceptShop.Text = GenericObject.GetTheName(_SmallData.Tables["Shop"], _ShopID);
                 }
                 else
                 {
-                    // The picker sets _ShopID when a row is chosen, and this line then resets it
-                    // to empty.
-                    btnAcceptShop_ButtonClick(null, null);
+                    // The ID is reset first, so the picker's choice, when a row is chosen, stays.
                     _ShopID = "";
+                    btnAcceptShop_ButtonClick(null, null);
                 }
             }
         }
@@ -630,7 +635,7 @@ namespace Dorvitec.FgsForms
             f.FilterFieldID = "ShopID";
             f.FilterTagID = "店铺编号";
             f.FilterValueID = this.btnAcceptShop.Text.Split('/')[0];
-            SetShopData(gvDiffTreatment.GetFocusedRowCellValue("InItemID").ToString().Trim());
+            SetShopData(ConvertService.ConvertToString(gvDiffTreatment.GetFocusedRowCellValue("InItemID")).Trim());
             f.FilterTable = _SmallData.Tables["Shop"];
 
             if (f.ShowDialog() == DialogResult.OK)
@@ -640,7 +645,7 @@ namespace Dorvitec.FgsForms
                 _ShopID = dr["ShopID"].ToString().Trim();
                 this.btnAcceptShop.Text = _ShopID + "/" + dr["ShopAbbrev"].ToString().Trim();
             }
-            f.Close();
+            f.Dispose();
         }
 
         private void btnDeliveryHouse_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -662,7 +667,7 @@ namespace Dorvitec.FgsForms
                 this.btnDeliveryHouse.Text = _HouseID + "/" + dr["WarehouseName"].ToString().Trim();
             }
 
-            f.Close();
+            f.Dispose();
         }
 
         private void btnDeliveryHouse_KeyDown(object sender, KeyEventArgs e)
@@ -673,12 +678,12 @@ namespace Dorvitec.FgsForms
                 if (txt != "")
                 {
                     _HouseID = txt.Split('/')[0];
-                    btnDeliveryHouse.Text = GenericObject.GetTheName(_SmallData.Tables["Warehouse"], txt);
+                    btnDeliveryHouse.Text = GenericObject.GetTheName(_SmallData.Tables["Warehouse"], _HouseID);
                 }
                 else
                 {
-                    btnDeliveryHouse_ButtonClick(null, null);
                     _HouseID = "";
+                    btnDeliveryHouse_ButtonClick(null, null);
                 }
             }
         }

@@ -246,7 +246,7 @@ namespace Dorvitec.FgsForms
                 _IsEditReight = GenericCommon.GetDataRowByDataTableSelect(_SmallData.Tables["ShopEditRight"], string.Format("Customer_ID = '{0}'", _ShopID.Replace("'", "''"))) != null;
                 butDelete.Visible = _IsEditReight;
             }
-            buyerfrm.Close();
+            buyerfrm.Dispose();
         }
 
         /// <summary>
@@ -496,6 +496,11 @@ namespace Dorvitec.FgsForms
             // The closing is saved for every customer picked in the tree, not only the one chosen
             // on the first tab.
             wsWarehouse.SaveCustomerAccount(dsData, dateEditDorvitec2.Text);
+            if (wsWarehouse.ReturnID < 0)
+            {
+                XtraMessageBox.Show(wsWarehouse.ReturnMessage, GetCaption("NoticeMessage"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             XtraMessageBox.Show(GetCaption("CHENG"), GetCaption("NoticeMessage"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             BusinessCommon.RecordOperateLogData(0, FileName, ModuleName, "应收结存", btnAcceptShop.Text.Trim(), "");
@@ -1437,7 +1442,7 @@ namespace Dorvitec.FgsForms
             this.butPrin.Name = "butPrin";
             this.butPrin.Size = new System.Drawing.Size(93, 35);
             this.butPrin.TabIndex = 1;
-            this.butPrin.Text = "&D.打印月结单";
+            this.butPrin.Text = "&P.打印月结单";
             this.butPrin.Click += new System.EventHandler(this.butPrin_Click);
             // 
             // butDelete

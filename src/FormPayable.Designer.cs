@@ -604,7 +604,7 @@ namespace Dorvitec.FgsForms
             this.btn_printDesion.Name = "btn_printDesion";
             this.btn_printDesion.Size = new System.Drawing.Size(93, 29);
             this.btn_printDesion.TabIndex = 4;
-            this.btn_printDesion.Text = "&D.打印月结设计";
+            this.btn_printDesion.Text = "&R.打印月结设计";
             this.btn_printDesion.Click += new System.EventHandler(this.btn_printDesion_Click);
             // 
             // butClos
@@ -646,7 +646,7 @@ namespace Dorvitec.FgsForms
             this.butPrin.Name = "butPrin";
             this.butPrin.Size = new System.Drawing.Size(93, 29);
             this.butPrin.TabIndex = 1;
-            this.butPrin.Text = "&D.打印月结单";
+            this.butPrin.Text = "&P.打印月结单";
             this.butPrin.Click += new System.EventHandler(this.butPrin_Click);
             // 
             // butDelete

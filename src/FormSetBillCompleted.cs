@@ -169,12 +169,11 @@ namespace Dorvitec.FgsForms
         private void chkSelectAll_CheckedChanged(object sender, EventArgs e)
         {
             DataTable dt = (DataTable)dgMain.DataSource;
-            if (GenericObject.IsHasRow(dt))
+            // Only a user who may edit Flag (GridSetting unlocks the column) ticks the rows.
+            if (GenericObject.IsHasRow(dt) && gvMain.Columns["Flag"].OptionsColumn.AllowEdit)
             {
                 foreach (DataRow row in dt.Rows)
                 {
-                    // Writing to the bound table changes every loaded row, read-only rows
-                    // included. This runs whether or not the user may edit Flag.
                     row["Flag"] = chkSelectAll.Checked;
                 }
             }
@@ -242,9 +241,11 @@ namespace Dorvitec.FgsForms
 
         private void lookUpEditDorvitec1_EditValueChanged(object sender, EventArgs e)
         {
-            // Choosing another bill type resets the status filter to its first item, "未完成". The
+            // Choosing another bill type resets the status filter to its first item, "未完成", and
+            // clears the rows of the previous type, which are saved under the chosen type. The
             // grid is not reloaded until the query button is pressed.
             rdgCompleted.SelectedIndex = 0;
+            dgMain.DataSource = null;
         }
 
         private void rdgCompleted_SelectedIndexChanged(object sender, EventArgs e)

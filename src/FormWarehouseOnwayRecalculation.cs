@@ -354,7 +354,7 @@ namespace Dorvitec.FgsForms
 
                 this.GetStockData(this.btnWarehouse.Text);
             }
-            f.Close();
+            f.Dispose();
         }
 
         private void btnWarehouse_KeyDown(object sender, KeyEventArgs e)

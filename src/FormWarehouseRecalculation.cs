@@ -376,6 +376,14 @@ namespace Dorvitec.FgsForms
                                 // ToShortDateString formats the cut-off date using the current
                                 // culture's short date pattern.
                                 wsWarehouse.SaveHStockByWarehouse(tR["warehouseId"].ToString(), dateEditDorvitec1.DateTime.ToShortDateString());
+
+                                // A failed save stops the run as an exception does: warehouses
+                                // already saved keep their closing, and no success is shown.
+                                if (wsWarehouse.ReturnID < 1)
+                                {
+                                    Common.Utility.ShowMessage("仓库[" + tR["warehouseId"].ToString() + "] 结存失败 原因：" + wsWarehouse.ReturnMessage);
+                                    return;
+                                }
                             }
                     }
                 }
@@ -418,6 +426,11 @@ namespace Dorvitec.FgsForms
             if (listDate.SelectedValue != null)
             {
                 wsWarehouse.DeleteHStockByWarehouse(btnWarehouse.Text, listDate.SelectedValue.ToString());
+                if (wsWarehouse.ReturnID < 1)
+                {
+                    UICommon.Show(wsWarehouse.ReturnMessage, GetCaption("Del"));
+                    return;
+                }
                 UICommon.Show(GetCaption("DelMess"), GetCaption("Del"));
             }
             else
@@ -485,7 +498,7 @@ namespace Dorvitec.FgsForms
 
                 GetStockData(btnWarehouse.Text);
             }
-            fFilter.Close();
+            fFilter.Dispose();
         }
 
         private void btnWarehouse_KeyDown(object sender, KeyEventArgs e)

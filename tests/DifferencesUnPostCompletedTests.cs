@@ -68,6 +68,16 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
             FormDifferencesTreatment form = new FormDifferencesTreatment();
             form.Show();
             GridView gv = Screen.Get<GridView>(form, "gvDiffTreatment");
+            // Before any query (no focused row) the shop picker opens, and processing says there is nothing.
+            using (Dialogs dialogs = new Dialogs(Dialogs.Click(""), Dialogs.Click("")))
+            {
+                Screen.Call(form, "btnAcceptShop_ButtonClick", null, null);
+                Assert.Equal("C001/南京路店", Screen.Get<Control>(form, "btnAcceptShop").Text);
+                Screen.Get<CheckEdit>(form, "chkUnProcess").Checked = false;
+                Click(form, "btnProcess");
+                Assert.Contains("当前表中没有数据", dialogs.All);
+                Screen.Get<CheckEdit>(form, "chkUnProcess").Checked = true;
+            }
             Click(form, "btnFind");
             Assert.Equal(2, gv.RowCount);
             Assert.Equal("T1|总仓|南京路店|G2|长裤|5|6|1|False", Cells(gv, 1, "BillID", "OutItemName", "InItemName", "Goods_No", "Goods_Name", "OutQuantity", "InQuantity", "CompareQuantity", "IsProcessed"));
@@ -151,6 +161,25 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
             DataTable shortfall = CompareProcess.CheckOverStock(rows, "admin").Tables[0];
             Assert.Equal(1, shortfall.Rows.Count);
             Assert.Equal("C001|南京路店|G1|衬衫|M|2|1", string.Join("|", "ItemID,ItemName,Goods_No,Goods_Name,Size,Q1,Q2".Split(',').Select(c => shortfall.Rows[0][c])));
+        }
+
+        [Fact]
+        public void SuppliedLinesWithoutASaleTargetAreNotSold()
+        {
+            TestDb.Fresh(Parties + Transfer("T1", "G2", 5, 6) + "INSERT INTO Stock (ItemID, Goods_No, Size, Quantity) VALUES ('C001', 'G2', 'M', 5);");
+            DataTable lines = CompareProcess.GetCompareProcessData(Utility.GetFilterDataSet());
+            lines.Rows[0]["SaleObject"] = DBNull.Value;
+            FormDifferencesTreatment form = new FormDifferencesTreatment(Dorvitec.Generic.GlobalDorvitec.GlobalDorvitecObject, lines, true);
+            form.Show();
+            Screen.Get<ToolStripMenuItem>(form, "tsmiAll").PerformClick();
+            Screen.Get<ComboBoxEdit>(form, "cbbProcessModeBatch").SelectedItem = "生成收货方销售单";
+            using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
+            {
+                Click(form, "btnProcess");
+                Assert.Contains("请选择销售对象", dialogs.All);
+            }
+            Assert.Equal("0|1", Row("SELECT COUNT(*), (SELECT COUNT(*) FROM Bill) FROM CompareProcess"));
+            form.Dispose();
         }
 
         private static DataSet Lines(string[] modes, string[] targets)
@@ -267,6 +296,21 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Flag) VALUES
             FormSetBillCompleted form = new FormSetBillCompleted();
             form.Show();
             GridView gv = Screen.Get<GridView>(form, "gvMain");
+            LookUpEdit kind = Screen.Get<LookUpEdit>(form, "lookUpEditDorvitec1");
+            // Without the module right of the kind, select-all ticks nothing, so nothing is saved.
+            kind.ItemIndex = 1;
+            Click(form, "btn_Query");
+            Assert.Equal("S1", Ids(((DataView)gv.DataSource).Table));
+            Screen.Get<CheckEdit>(form, "chkSelectAll").Checked = true;
+            using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
+            {
+                Click(form, "simpleButton1");
+                Assert.Contains("无修改项", dialogs.All);
+            }
+            Assert.Equal("0", Row("SELECT Flag FROM Bill WHERE BillID = 'S1'"));
+            // Another kind drops the rows of the queried one, which would be saved under it.
+            kind.ItemIndex = 0;
+            Assert.Equal(0, gv.RowCount);
             Click(form, "btn_Query");
             Assert.Equal("R1,R2", Ids(((DataView)gv.DataSource).Table));
             Assert.Equal("店铺简称|南京路店", gv.Columns["CustomerAbbrev"].Caption + "|" + gv.GetRowCellValue(0, "CustomerAbbrev"));

@@ -98,6 +98,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
             Assert.Equal("5000 0.00 1500.00 300.00 1500.00 1200.00 0.00", Texts(work, figures));
             DataTable ledger = (DataTable)F<DataGridViewDorvitec>(work, "dataGridViewDorvitec1").DataSource;
             Assert.Equal("R1 批发 应收增加,R2 回款 应收减少,R3 批发 应收增加", string.Join(",", ledger.Rows.Cast<DataRow>().Select(r => r["BillID"] + " " + r["Type"] + " " + r["AccountingName"])));
+            Assert.False(Control.IsMnemonic('D', F<Control>(work, "butPrin").Text)); // Alt+D is the delete button's alone
 
             Tab(work, "xtraTabPage2");
             Torvoza.Eip.CustomerTreeButtonEdit chooser = F<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer");
@@ -147,6 +148,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
             Assert.Equal("0.00 900.00 250.00 900.00 650.00 200.00", Texts(work, figures));
             DataTable ledger = (DataTable)F<DataGridViewDorvitec>(work, "dgPayable").DataSource;
             Assert.Equal("B1 厂家到货,B2 付款,B3 采购退货,B4 厂家到货", string.Join(",", ledger.Rows.Cast<DataRow>().Select(r => r["BillID"] + " " + r["Type"])));
+            Assert.False(new[] { "butPrin", "btn_printDesion" }.Any(b => Control.IsMnemonic('D', F<Control>(work, b).Text))); // Alt+D only deletes
 
             Tab(work, "xtraTabPage2");
             GrivColor lists = F<GrivColor>(work, "grivColor1");
@@ -210,7 +212,7 @@ INSERT INTO HPayable VALUES ('P1', '2024-01-31', 600);",
         }
 
         [Fact]
-        public void UnpostedOrInModeTwoUnbookedBillsStopTheClosing()
+        public void UnpostedOrInModeTwoUnbookedBillsOrAFailedSaveStopTheClosing()
         {
             Fill("", "U1 WareOut 01-20 C1 +100 -", "U2 WareOut 02-10 C1 +5 -", "U3 WareOut 01-05 C2 +7 -");
             FormHreceivable work = Open(c => new FormHreceivable(c));
@@ -231,6 +233,11 @@ INSERT INTO HPayable VALUES ('P1', '2024-01-31', 600);",
             Assert.Equal("U1", listed);
             Assert.Equal("", Closings("HReceivable"));
             Database.Execute("UPDATE Bill SET JiZhang = 1 WHERE BillID = 'U1'");
+            Database.Execute("CREATE TRIGGER Refuse BEFORE INSERT ON HReceivable BEGIN SELECT RAISE(ABORT, 'closing refused'); END");
+            string failed = Press(work, "butHreceiva");
+            Assert.Contains("closing refused", failed);
+            Assert.DoesNotContain("结存成功", failed);
+            Database.Execute("DROP TRIGGER Refuse");
             Assert.Contains("结存成功", Press(work, "butHreceiva"));
             Assert.Equal("C1 2024-01-31 100", Closings("HReceivable"));
             work.MainConsole.Close();

@@ -53,6 +53,20 @@ namespace Dorvitec.FgsForms.Tests
                         Assert.Equal("report body", reader.ReadToEnd());
                     }
                 }
+
+                // A listed file that cannot be read stops the package and leaves the archive closed.
+                File.Delete(zip);
+                using (new FileStream(Path.Combine(Application.StartupPath, "Report", "pkg-test.txt"), FileMode.Open, FileAccess.Read, FileShare.None))
+                using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes"), Dialogs.SaveAs(zip), Dialogs.Click("")))
+                {
+                    form = new FormCreateReportPackage();
+                    form.Show();
+                    Dialogs.WaitFor(() => form.IsDisposed);
+                    Assert.DoesNotContain("报表程序压缩包创建成功！", dialogs.All);
+                }
+                using (new FileStream(zip, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                }
             }
             finally
             {

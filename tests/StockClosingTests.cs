@@ -146,7 +146,7 @@ namespace Dorvitec.FgsForms.Tests
         }
 
         [Fact]
-        public void UnpostedBillOrUnhandledDifferenceStopsTheWholeRun()
+        public void UnpostedBillUnhandledDifferenceOrAFailedSaveStopsTheWholeRun()
         {
             TestDb.Fresh(Warehouses + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("U1 2024-01-20 W1 W2 - 0 G1 1 0")
                 + B("U2 2024-02-05 W2 W1 - 0 G1 1 0") + B("D1 2024-01-08 W2 W1 2024-01-09 1 G2 5 4"));
@@ -174,6 +174,13 @@ namespace Dorvitec.FgsForms.Tests
             Assert.Equal("", Rows("SELECT * FROM HStock") + Rows("SELECT * FROM Stock"));
 
             Database.Execute("INSERT INTO CompareProcess (DetailID, ProcessMode, IsProcessed) SELECT DetailID, '1', 1 FROM BillDetail WHERE BillID = 'D1'");
+            Database.Execute("CREATE TRIGGER Refuse BEFORE INSERT ON HStock WHEN NEW.Warehouse_No = 'W1' BEGIN SELECT RAISE(ABORT, 'closing refused'); END");
+            string failed = Balance(work, Dialogs.Click(""));
+            Assert.Contains("仓库[W1] 结存失败", failed);
+            Assert.Contains("closing refused", failed);
+            Assert.DoesNotContain("结存完成", failed);
+            Assert.Equal("", Rows("SELECT * FROM HStock") + Rows("SELECT * FROM Stock"));
+            Database.Execute("DROP TRIGGER Refuse");
             Assert.Contains("结存完成", Balance(work, Dialogs.Click("")));
             Assert.Equal("W1 G1 9; W1 G2 5; W2 G2 -5", Rows("SELECT Warehouse_No, Goods_No, Quantity FROM HStock ORDER BY 1, 2"));
             work.MainConsole.Close();
