@@ -242,8 +242,8 @@ namespace Dorvitec.FgsForms
         private void lookUpEditDorvitec1_EditValueChanged(object sender, EventArgs e)
         {
             // Choosing another bill type resets the status filter to its first item, "未完成", and
-            // clears the rows of the previous type, which are saved under the chosen type. The
-            // grid is not reloaded until the query button is pressed.
+            // clears the rows of the previous type, because OK saves the grid under the chosen
+            // type. The grid is not reloaded until the query button is pressed.
             rdgCompleted.SelectedIndex = 0;
             dgMain.DataSource = null;
         }
