@@ -23,6 +23,18 @@ namespace Dorvitec.FgsForms.Tests
             ds.WriteXml(file, XmlWriteMode.WriteSchema);
         }
 
+        /// <summary>Runs the package job as the host opens it, saving to zip; returns the texts of its dialogs.</summary>
+        private static string Package(string zip)
+        {
+            FormCreateReportPackage form = new FormCreateReportPackage();
+            using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes"), Dialogs.SaveAs(zip), Dialogs.Click("")))
+            {
+                form.Show();
+                Dialogs.WaitFor(() => form.IsDisposed);
+                return dialogs.All;
+            }
+        }
+
         [Fact]
         public void PackageHoldsTheListedReportsAndPlugins()
         {
@@ -36,14 +48,9 @@ namespace Dorvitec.FgsForms.Tests
             File.Delete(zip);
             try
             {
-                FormCreateReportPackage form = new FormCreateReportPackage();
-                using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes"), Dialogs.SaveAs(zip), Dialogs.Click("")))
-                {
-                    form.Show();
-                    Dialogs.WaitFor(() => form.IsDisposed);
-                    Assert.Contains("是否创建报表程序压缩包？", dialogs.All);
-                    Assert.Contains("报表程序压缩包创建成功！", dialogs.All);
-                }
+                string said = Package(zip);
+                Assert.Contains("是否创建报表程序压缩包？", said);
+                Assert.Contains("报表程序压缩包创建成功！", said);
                 using (ZipFile archive = new ZipFile(zip))
                 {
                     Assert.Equal(new[] { "Enhancement/pkg-plugin.dll", "Report/pkg-test.txt" },
@@ -57,12 +64,8 @@ namespace Dorvitec.FgsForms.Tests
                 // A listed file that cannot be read stops the package and leaves the archive closed.
                 File.Delete(zip);
                 using (new FileStream(Path.Combine(Application.StartupPath, "Report", "pkg-test.txt"), FileMode.Open, FileAccess.Read, FileShare.None))
-                using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes"), Dialogs.SaveAs(zip), Dialogs.Click("")))
                 {
-                    form = new FormCreateReportPackage();
-                    form.Show();
-                    Dialogs.WaitFor(() => form.IsDisposed);
-                    Assert.DoesNotContain("报表程序压缩包创建成功！", dialogs.All);
+                    Assert.DoesNotContain("报表程序压缩包创建成功！", Package(zip));
                 }
                 using (new FileStream(zip, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
                 {
