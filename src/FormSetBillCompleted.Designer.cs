@@ -21,7 +21,7 @@ namespace Dorvitec.FgsForms
             this.gvMain = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.buttonDorvitec1 = new Dorvitec.Windows.ButtonDorvitec();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnOk = new DevExpress.XtraEditors.SimpleButton();
             this.chkSelectAll = new Dorvitec.Windows.CheckBoxDorvitec();
             this.rdgCompleted = new Dorvitec.Windows.RadioGroupDorvitec();
             this.labelDorvitec1 = new Dorvitec.Windows.LabelDorvitec();
@@ -99,15 +99,15 @@ namespace Dorvitec.FgsForms
             this.btnCancel.Text = "取消(&C)";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
-            // simpleButton1
+            // btnOk
             // 
-            this.simpleButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.simpleButton1.Location = new System.Drawing.Point(511, 453);
-            this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(85, 35);
-            this.simpleButton1.TabIndex = 3;
-            this.simpleButton1.Text = "确定(&O)";
-            this.simpleButton1.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnOk.Location = new System.Drawing.Point(511, 453);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(85, 35);
+            this.btnOk.TabIndex = 3;
+            this.btnOk.Text = "确定(&O)";
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // chkSelectAll
             // 
@@ -235,7 +235,7 @@ namespace Dorvitec.FgsForms
             this.btn_Query.Size = new System.Drawing.Size(85, 35);
             this.btn_Query.TabIndex = 38;
             this.btn_Query.Text = "查询(&Q)";
-            this.btn_Query.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.btn_Query.Click += new System.EventHandler(this.btn_Query_Click);
             // 
             // FormSetBillCompleted
             // 
@@ -253,13 +253,13 @@ namespace Dorvitec.FgsForms
             this.Controls.Add(this.labelDorvitec1);
             this.Controls.Add(this.rdgCompleted);
             this.Controls.Add(this.chkSelectAll);
-            this.Controls.Add(this.simpleButton1);
+            this.Controls.Add(this.btnOk);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.dgMain);
             this.Controls.Add(this.buttonDorvitec1);
             this.Name = "FormSetBillCompleted";
             this.Text = "已完成单设置";
-            this.Load += new System.EventHandler(this.MultiSelectForm_Load);
+            this.Load += new System.EventHandler(this.FormSetBillCompleted_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgMain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvMain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkSelectAll.Properties)).EndInit();
@@ -281,7 +281,7 @@ namespace Dorvitec.FgsForms
         private DevExpress.XtraGrid.Views.Grid.GridView gvMain;
         private Dorvitec.Windows.ButtonDorvitec buttonDorvitec1;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton btnOk;
         private Dorvitec.Windows.CheckBoxDorvitec chkSelectAll;
         private Dorvitec.Windows.RadioGroupDorvitec rdgCompleted;
         private Dorvitec.Windows.LabelDorvitec labelDorvitec1;

@@ -122,7 +122,7 @@ namespace Dorvitec.FgsForms
         #endregion
         #region Event
 
-        private void MultiSelectForm_Load(object sender, EventArgs e)
+        private void FormSetBillCompleted_Load(object sender, EventArgs e)
         {
             dateEnd.DateTime = DateTime.Now.Date;
             // The default range is the last month up to today, with both dates at midnight. For
@@ -254,7 +254,7 @@ namespace Dorvitec.FgsForms
         /// <summary>
         /// 查询按钮
         /// </summary>
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void btn_Query_Click(object sender, EventArgs e)
         {
             GetData();
             

@@ -304,7 +304,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Flag) VALUES
             Screen.Get<CheckEdit>(form, "chkSelectAll").Checked = true;
             using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
             {
-                Click(form, "simpleButton1");
+                Click(form, "btnOk");
                 Assert.Contains("无修改项", dialogs.All);
             }
             Assert.Equal("0", Row("SELECT Flag FROM Bill WHERE BillID = 'S1'"));
@@ -317,7 +317,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Flag) VALUES
             Tick(gv, 0, "Flag");
             using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
             {
-                Click(form, "simpleButton1");
+                Click(form, "btnOk");
                 Assert.Contains("保存成功", dialogs.All);
             }
             Assert.True(form.IsDisposed);
