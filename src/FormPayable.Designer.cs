@@ -56,7 +56,7 @@ namespace Dorvitec.FgsForms
             this.panelDorvitec2 = new Dorvitec.Windows.PanelDorvitec();
             this.grivColor1 = new Dorvitec.Windows.GrivColor();
             this.panelDorvitec1 = new Dorvitec.Windows.PanelDorvitec();
-            this.btn_printDesion = new Dorvitec.Windows.ButtonDorvitec();
+            this.btnPrintDesign = new Dorvitec.Windows.ButtonDorvitec();
             this.butClos = new Dorvitec.Windows.ButtonDorvitec();
             this.butHreceiva = new Dorvitec.Windows.ButtonDorvitec();
             this.butPrin = new Dorvitec.Windows.ButtonDorvitec();
@@ -582,7 +582,7 @@ namespace Dorvitec.FgsForms
             // 
             this.panelDorvitec1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.panelDorvitec1.Controls.Add(this.btn_printDesion);
+            this.panelDorvitec1.Controls.Add(this.btnPrintDesign);
             this.panelDorvitec1.Controls.Add(this.butClos);
             this.panelDorvitec1.Controls.Add(this.butHreceiva);
             this.panelDorvitec1.Controls.Add(this.butPrin);
@@ -593,19 +593,19 @@ namespace Dorvitec.FgsForms
             this.panelDorvitec1.Size = new System.Drawing.Size(714, 39);
             this.panelDorvitec1.TabIndex = 2;
             // 
-            // btn_printDesion
+            // btnPrintDesign
             // 
-            this.btn_printDesion.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.btnPrintDesign.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.btn_printDesion.Appearance.ForeColor = System.Drawing.Color.FromArgb(0, 0, 64);
-            this.btn_printDesion.Appearance.Options.UseForeColor = true;
-            this.btn_printDesion.ButtonName = "";
-            this.btn_printDesion.Location = new System.Drawing.Point(203, 5);
-            this.btn_printDesion.Name = "btn_printDesion";
-            this.btn_printDesion.Size = new System.Drawing.Size(93, 29);
-            this.btn_printDesion.TabIndex = 4;
-            this.btn_printDesion.Text = "&R.打印月结设计";
-            this.btn_printDesion.Click += new System.EventHandler(this.btn_printDesion_Click);
+            this.btnPrintDesign.Appearance.ForeColor = System.Drawing.Color.FromArgb(0, 0, 64);
+            this.btnPrintDesign.Appearance.Options.UseForeColor = true;
+            this.btnPrintDesign.ButtonName = "";
+            this.btnPrintDesign.Location = new System.Drawing.Point(203, 5);
+            this.btnPrintDesign.Name = "btnPrintDesign";
+            this.btnPrintDesign.Size = new System.Drawing.Size(93, 29);
+            this.btnPrintDesign.TabIndex = 4;
+            this.btnPrintDesign.Text = "&R.打印月结设计";
+            this.btnPrintDesign.Click += new System.EventHandler(this.btnPrintDesign_Click);
             // 
             // butClos
             // 
@@ -756,7 +756,7 @@ namespace Dorvitec.FgsForms
         private Dorvitec.Windows.ButtonDorvitec butPrin;
         private Dorvitec.Windows.ButtonDorvitec butDelete;
         private DevExpress.XtraEditors.ComboBoxEdit cboDtJieChu;
-        private Dorvitec.Windows.ButtonDorvitec btn_printDesion;
+        private Dorvitec.Windows.ButtonDorvitec btnPrintDesign;
         private DevExpress.XtraEditors.ButtonEdit bteSupply_No;
     }
 }

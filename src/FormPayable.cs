@@ -10,7 +10,7 @@ using Torvoza.Common;
 using Torvoza.Fgs;
 using Torvoza.Fgs.Agent;
 using Torvoza.Core;
-using Torvoza.Eip;
+
 
 namespace Dorvitec.FgsForms
 {
@@ -173,8 +173,7 @@ namespace Dorvitec.FgsForms
         /// </summary>
         private void butHreceiva_Click(object sender, EventArgs e)
         {
-            DataTable dt = new DataTable("Supplyes");
-            dt = (DataTable)grivColor1.gridControl2.DataSource;
+            DataTable dt = (DataTable)grivColor1.gridControl2.DataSource;
 
             // Uses the table bound to the second grid of grivColor1 as the list of suppliers to
             // close.
@@ -183,9 +182,9 @@ namespace Dorvitec.FgsForms
                 DevExpress.XtraEditors.XtraMessageBox.Show(this.GetCaption("NoSelectSupply_no"), this.GetCaption("NoticeMessage"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            DateTime dt1 = new Dorvitec.Generic.DorvitecServer().GetServerDateTime();
+            DateTime dtServer = new Dorvitec.Generic.DorvitecServer().GetServerDateTime();
             // A closing balance may not be dated after the server's current time.
-            if (Convert.ToDateTime(dateEditDorvitec2.Text) > dt1)
+            if (Convert.ToDateTime(dateEditDorvitec2.Text) > dtServer)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(this.GetCaption("NotDate"), this.GetCaption("NoticeMessage"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -297,13 +296,13 @@ namespace Dorvitec.FgsForms
             {
                 // The decimal count comes from the PurchasePriceDigit option and defaults to 2.
                 // That gives the format "f2", so 1234.5 shows as "1234.50".
-                int PurchasePriceDigit = Dorvitec.Generic.GenericObject.ConvertToInt(CacheManager.GetOption("PurchasePriceDigit", "2"));
-                string sd = Dorvitec.Generic.GenericObject.ConvertToString("f" + PurchasePriceDigit);
-                txtSQYF.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["UpAmount"]).ToString(sd);
-                txtBQYF.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["CurrentAmount"]).ToString(sd);
-                txtBQFK.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["Payment"]).ToString(sd);
-                txtYFHJ.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["SumAmount"]).ToString(sd);
-                txtLJYF.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["YFAmount"]).ToString(sd);
+                int purchasePriceDigit = Dorvitec.Generic.GenericObject.ConvertToInt(CacheManager.GetOption("PurchasePriceDigit", "2"));
+                string format = "f" + purchasePriceDigit;
+                txtSQYF.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["UpAmount"]).ToString(format);
+                txtBQYF.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["CurrentAmount"]).ToString(format);
+                txtBQFK.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["Payment"]).ToString(format);
+                txtYFHJ.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["SumAmount"]).ToString(format);
+                txtLJYF.Text = Dorvitec.Generic.GenericObject.ConvertToDecimal(dtS.Rows[0]["YFAmount"]).ToString(format);
             }
             decimal balance = SupplyAccount.GetPrePayBalance(bteSupply_No.Text.Trim(), dtEnd.DateTime.Date);
             txtYFYE.Text = Torvoza.Eip.BusinessCommon.BillFormatPurchasePriceDecimal(balance).ToString();
@@ -356,7 +355,7 @@ namespace Dorvitec.FgsForms
             }
 
         }
-        private void btn_printDesion_Click(object sender, EventArgs e)
+        private void btnPrintDesign_Click(object sender, EventArgs e)
         {
             try
             {
@@ -485,10 +484,9 @@ namespace Dorvitec.FgsForms
             {
                 if (!string.IsNullOrEmpty(bteSupply_No.Text))
                 {
-                    DataRow dr;
                     // Single quotes are doubled so that a code containing a quote is still a valid
                     // Select filter. Codes not in the list trigger no reload.
-                    dr = GenericCommon.GetDataRowByDataTableSelect(dtSupplier, string.Format("Supply_No='{0}'", bteSupply_No.Text.Trim().Replace("'", "''")));
+                    DataRow dr = GenericCommon.GetDataRowByDataTableSelect(dtSupplier, string.Format("Supply_No='{0}'", bteSupply_No.Text.Trim().Replace("'", "''")));
                     if (null == dr) return;
                     GetJieCunDate();
                     SetBind(bteSupply_No.Text);
@@ -530,16 +528,16 @@ namespace Dorvitec.FgsForms
         /// </summary>
         private void ShowSupplySelectForm(DataTable dtSupplier)
         {
-            Torvoza.Controls.SelectForm from = new Torvoza.Controls.SelectForm();
-            from.FilterTable = dtSupplier;
-            from.FilterFieldID = "Supply_No";
-            from.FilterTagID = "选择记录";
-            from.FieldCaptionList = new string[] { "供应商编号", "供应商简称", "供应商名称" };
-            from.FieldList = new string[] { "Supply_No", "Supply_Abv", "Supply_Na" };
+            Torvoza.Controls.SelectForm selectForm = new Torvoza.Controls.SelectForm();
+            selectForm.FilterTable = dtSupplier;
+            selectForm.FilterFieldID = "Supply_No";
+            selectForm.FilterTagID = "选择记录";
+            selectForm.FieldCaptionList = new string[] { "供应商编号", "供应商简称", "供应商名称" };
+            selectForm.FieldList = new string[] { "Supply_No", "Supply_Abv", "Supply_Na" };
 
-            if (from.ShowDialog() == DialogResult.OK)
+            if (selectForm.ShowDialog() == DialogResult.OK)
             {
-                DataRow dr = from.DataRowReturn;
+                DataRow dr = selectForm.DataRowReturn;
                 bteSupply_No.Text = dr["Supply_No"].ToString().Trim();
                 txtSupply_Abv.Text = dr["Supply_Abv"].ToString().Trim();
                 // Clearing IsModified stops the Validating handler from checking the picked code
@@ -547,7 +545,7 @@ namespace Dorvitec.FgsForms
                 bteSupply_No.IsModified = false;
             }
 
-            from.Dispose();
+            selectForm.Dispose();
         }
         #endregion
     }

@@ -148,7 +148,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
             Assert.Equal("0.00 900.00 250.00 900.00 650.00 200.00", Texts(work, figures));
             DataTable ledger = (DataTable)F<DataGridViewDorvitec>(work, "dgPayable").DataSource;
             Assert.Equal("B1 厂家到货,B2 付款,B3 采购退货,B4 厂家到货", string.Join(",", ledger.Rows.Cast<DataRow>().Select(r => r["BillID"] + " " + r["Type"])));
-            Assert.False(new[] { "butPrin", "btn_printDesion" }.Any(b => Control.IsMnemonic('D', F<Control>(work, b).Text))); // Alt+D only deletes
+            Assert.False(new[] { "butPrin", "btnPrintDesign" }.Any(b => Control.IsMnemonic('D', F<Control>(work, b).Text))); // Alt+D only deletes
 
             Tab(work, "xtraTabPage2");
             GrivColor lists = F<GrivColor>(work, "grivColor1");
