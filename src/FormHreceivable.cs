@@ -35,7 +35,7 @@ namespace Dorvitec.FgsForms
         /// This flag stays true until a shop is picked from the dialog, and then it reflects that
         /// shop's edit right.
         /// </summary>
-        private bool _IsEditReight = true;
+        private bool _IsEditRight = true;
         
 
         public FormHreceivable()
@@ -236,15 +236,14 @@ namespace Dorvitec.FgsForms
             buyerfrm.FilterTable = _SmallData.Tables["Shop"];
             if (buyerfrm.ShowDialog() == DialogResult.OK)
             {
-                DataRow row;
-                row = buyerfrm.DataRowReturn;
+                DataRow row = buyerfrm.DataRowReturn;
                 _ShopID = row["ShopID"].ToString().Trim();
                 btnAcceptShop.Text = _ShopID + "/" + row["ShopAbbrev"].ToString().Trim();
                 // Apostrophes are doubled so an ID such as a'b becomes a''b inside the
                 // DataTable.Select filter string. A shop counts as editable only if it also
                 // appears in the ShopEditRight table.
-                _IsEditReight = GenericCommon.GetDataRowByDataTableSelect(_SmallData.Tables["ShopEditRight"], string.Format("Customer_ID = '{0}'", _ShopID.Replace("'", "''"))) != null;
-                butDelete.Visible = _IsEditReight;
+                _IsEditRight = GenericCommon.GetDataRowByDataTableSelect(_SmallData.Tables["ShopEditRight"], string.Format("Customer_ID = '{0}'", _ShopID.Replace("'", "''"))) != null;
+                butDelete.Visible = _IsEditRight;
             }
             buyerfrm.Dispose();
         }
@@ -353,7 +352,7 @@ namespace Dorvitec.FgsForms
                 // The display precision comes from the BalancePriceDigit option, defaulting to 2.
                 // For example, 2 gives the format "f2", so 1234.5 shows as "1234.50".
                 int decimalDigits = GenericObject.ConvertToInt(CacheManager.GetOption("BalancePriceDigit", "2"));
-                string format = GenericObject.ConvertToString("f" + decimalDigits);
+                string format = "f" + decimalDigits;
                 txtUpAmount.Text = GenericObject.ConvertToDecimal(dt.Rows[0]["UpAmount"]).ToString(format);
                 txtCurrentAmount.Text = GenericObject.ConvertToDecimal(dt.Rows[0]["CurrentAmount"]).ToString(format);
                 txtPayment.Text = GenericObject.ConvertToDecimal(dt.Rows[0]["Payment"]).ToString(format);
@@ -372,7 +371,6 @@ namespace Dorvitec.FgsForms
             }
 
 
-            DataTable dtTemp = new DataTable();
             string dtJieChuStr = cboDtJieChu.Text; //结存日期
 
             if (!string.IsNullOrEmpty(cboDtJieChu.Text))
@@ -391,8 +389,7 @@ namespace Dorvitec.FgsForms
                 Common.Utility.ShowMessage(wsWarehouse.ReturnMessage, "");
                 return;
             }
-            dtTemp = ds.Tables[0];
-            dataGridViewDorvitec1.DataSource = dtTemp;
+            dataGridViewDorvitec1.DataSource = ds.Tables[0];
             gridView1.BestFitColumns();
             // These columns are addressed directly, so the detail table must contain Quantity,
             // Amount, ModuleID, AccountingType, PriceType and ReceiveType. Customer_ID is the only
@@ -426,7 +423,7 @@ namespace Dorvitec.FgsForms
             {
                 // Delete is shown on the first tab only when the chosen shop is editable. The
                 // closing button belongs to the second tab only.
-                this.butDelete.Visible = _IsEditReight;
+                this.butDelete.Visible = _IsEditRight;
                 this.butPrin.Visible = true;
                 this.butHreceiva.Visible = false;
             }
@@ -445,10 +442,9 @@ namespace Dorvitec.FgsForms
         /// <param name="e"></param>
         private void butHreceiva_Click(object sender, EventArgs e)
         {
-            DataTable dtCustmar = new DataTable("customerds");
-            dtCustmar = this.cTreCustomer.SelectData;
+            DataTable dtCustomer = this.cTreCustomer.SelectData;
 
-            if (!GenericObject.IsHasRow(dtCustmar))
+            if (!GenericObject.IsHasRow(dtCustomer))
             {
                 XtraMessageBox.Show(GetCaption("NotCustomer"), GetCaption("NoticeMessage"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -462,11 +458,10 @@ namespace Dorvitec.FgsForms
                 XtraMessageBox.Show(GetCaption("NotDate"), GetCaption("NoticeMessage"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            DataSet dsData = GenericCommon.GetDataTableDataSet(dtCustmar);
-            DataTable dtRow = dtCustmar;
+            DataSet dsData = GenericCommon.GetDataTableDataSet(dtCustomer);
             // Any bill not yet posted up to the cut-off date blocks the closing. The list is shown
             // to the user and nothing is saved.
-            DataTable dt = CustomerAccount.GetUnPostedBillByCustomerAccount(dtRow, dateEditDorvitec2.DateTime.Date);
+            DataTable dt = CustomerAccount.GetUnPostedBillByCustomerAccount(dtCustomer, dateEditDorvitec2.DateTime.Date);
             if (dt != null && dt.Rows.Count > 0)
             {
                 Common.FormGridViewer frm = new Common.FormGridViewer(dt);
@@ -481,7 +476,7 @@ namespace Dorvitec.FgsForms
             // allowed.
             if (GlobalDorvitec.CacheManager.GetOption("BusinessBillCalcMode") == "2")
             {
-                DataTable dtCustomerAccount = CustomerAccount.GetUnJiZhangBillByCustomerAccount(dtRow, dateEditDorvitec2.DateTime.Date);
+                DataTable dtCustomerAccount = CustomerAccount.GetUnJiZhangBillByCustomerAccount(dtCustomer, dateEditDorvitec2.DateTime.Date);
                 if (dtCustomerAccount != null && dtCustomerAccount.Rows.Count > 0)
                 {
                     Common.FormGridViewer frm = new Common.FormGridViewer(dtCustomerAccount);
@@ -591,16 +586,16 @@ namespace Dorvitec.FgsForms
                     return;
                 }
                
-                DataSet dt = wsWarehouse.GetCustomerAccountForPrint(_ShopID, cboDtJieChu.Text.Trim(), dateEditDorvitec1.Text.Trim());
+                DataSet ds = wsWarehouse.GetCustomerAccountForPrint(_ShopID, cboDtJieChu.Text.Trim(), dateEditDorvitec1.Text.Trim());
                 // Only the first table of the returned set is checked. An empty table means no
                 // closing exists for that range.
-                if (dt == null || !GenericCommon.IsHasRow(dt.Tables[0]))
+                if (ds == null || !GenericCommon.IsHasRow(ds.Tables[0]))
                 {
                     BusinessCommon.ShowMessage("未找到结存信息", "");
                     return;
                 }
 
-                ModulePrint.ShowPrintPreview(Module.PublicStatement, "SizeHorizontal", dt, "打印");
+                ModulePrint.ShowPrintPreview(Module.PublicStatement, "SizeHorizontal", ds, "打印");
                 BusinessCommon.RecordOperateLogData(0, FileName, ModuleName, "打印", btnAcceptShop.Text.Trim(), "");
             }
             catch (Exception ex)
