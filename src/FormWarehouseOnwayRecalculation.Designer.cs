@@ -284,7 +284,7 @@ namespace Dorvitec.FgsForms
             this.Controls.Add(this.tabControlDorvitec1);
             this.Name = "FormWarehouseOnwayRecalculation";
             this.Size = new System.Drawing.Size(720, 512);
-            this.Load += new System.EventHandler(this.FormCustomerRecalculation_Load);
+            this.Load += new System.EventHandler(this.FormWarehouseOnwayRecalculation_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tabControlDorvitec1)).EndInit();
             this.tabControlDorvitec1.ResumeLayout(false);
             this.xtraTabPage1.ResumeLayout(false);

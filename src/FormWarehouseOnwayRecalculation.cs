@@ -30,7 +30,7 @@ namespace Dorvitec.FgsForms
             this.LoadThisWorkToFrame();
         }
 
-        private void FormCustomerRecalculation_Load(object sender, EventArgs e)
+        private void FormWarehouseOnwayRecalculation_Load(object sender, EventArgs e)
         {
             this.Language = this.MainConsole.globalDorvitec.LanguageID;
 
@@ -252,21 +252,19 @@ namespace Dorvitec.FgsForms
                 return;
             }
 
-            DataTable billType=null;
-
             // The second grid holds the warehouses picked for recalculation; its first column is
             // renamed on a copy so the unposted-document query gets "Warehouse_No" while the loop
             // below still reads "warehouseId" from the original table.
-            DataTable dt1 = dt.Copy();
-            dt1.Columns[0].ColumnName = "Warehouse_No";
+            DataTable dtWarehouseNo = dt.Copy();
+            dtWarehouseNo.Columns[0].ColumnName = "Warehouse_No";
 
-            billType = Torvoza.Fgs.Agent.Stock.GetUnPostedBillByWarehouseStockForWay(dt1, this.dateEditDorvitec1.DateTime.Date);
+            DataTable dtUnPostedBill = Torvoza.Fgs.Agent.Stock.GetUnPostedBillByWarehouseStockForWay(dtWarehouseNo, this.dateEditDorvitec1.DateTime.Date);
 
             // Any unposted document up to the cut-off date blocks the whole run: the list is shown
             // and no warehouse is recalculated, so a partial recalculation never happens here.
-            if (billType != null && billType.Rows.Count > 0)
+            if (dtUnPostedBill != null && dtUnPostedBill.Rows.Count > 0)
             {
-                FormGridViewer frm = new FormGridViewer(billType);
+                FormGridViewer frm = new FormGridViewer(dtUnPostedBill);
                 frm.Text = "没有审核的单据列表";
                 frm.FieldListStrings = "BillType,BillID,BillDate,Warehouse_No,Warehouse_Na";
                 frm.FieldCaptionListStrings = "项目,单号,单据日期,仓库编号,仓库简称";
@@ -327,8 +325,7 @@ namespace Dorvitec.FgsForms
             if (this._SmallData.Tables.Contains("Warehouse"))
                 return;
 
-            DataTable dt = new DataTable("Warehouse");
-            dt = this.warehouseDt2.Copy(); dt.TableName = "Warehouse";
+            DataTable dt = this.warehouseDt2.Copy(); dt.TableName = "Warehouse";
             this._SmallData.Tables.Add(dt);
         }
 
@@ -348,7 +345,7 @@ namespace Dorvitec.FgsForms
             if (f.ShowDialog() == DialogResult.OK)
             {
                 // Both fields are trimmed so later lookups and the date query use the bare code.
-                DataRow r = (DataRow)f.DataRowReturn;
+                DataRow r = f.DataRowReturn;
                 this.btnWarehouse.Text = r["warehouseId"].ToString().Trim();
                 this.txtWarehouseAbbrev.Text = r["warehouseName"].ToString().Trim();
 
@@ -424,31 +421,31 @@ namespace Dorvitec.FgsForms
         }
         #endregion
 
-        private void selectItems1_Eve_ReturnRefreshData()
+        private void RefreshWarehouseListByRegion()
         {
             // The grid table is cleared before the query, so if the service returns null the grid
             // keeps an emptied table without being reinitialised.
             warehouseDt.Clear();
-            WsDorvitecModule.WarehouseFilter wpcFilter = new WsDorvitecModule.WarehouseFilter();//创建对象
+            WsDorvitecModule.WarehouseFilter filter = new WsDorvitecModule.WarehouseFilter();//创建对象
             string strWhere = " AND Region in({0})";
             DataTable dtRegion = this.bcmRegion.SelectProperties.GetSelectedDataTable(false);
             // With no region selected the filter string is left unset, so every warehouse is
             // requested.
             if (dtRegion.Rows.Count > 0)
             {
-                string strshiserial = "";
+                string regionStr = "";
                 foreach (DataRow dr in dtRegion.Rows)
                 {
                     // Each region is quoted with apostrophes doubled, then joined with commas; for
                     // regions A and B the filter becomes " AND Region in('A','B')".
-                    strshiserial += "'" + GenericObject.ConvertToString(dr[0]).Replace("'", "''") + "'" + ",";
+                    regionStr += "'" + GenericObject.ConvertToString(dr[0]).Replace("'", "''") + "'" + ",";
                 }
-                strshiserial = strshiserial.TrimEnd(',');
+                regionStr = regionStr.TrimEnd(',');
 
-                wpcFilter.FilterString = string.Format(strWhere, strshiserial);
+                filter.FilterString = string.Format(strWhere, regionStr);
             }
 
-            WsDorvitecModule.Warehouse[] whCollection = this.wsModule.GetWarehouseListByFilter(wpcFilter);
+            WsDorvitecModule.Warehouse[] whCollection = this.wsModule.GetWarehouseListByFilter(filter);
             if (whCollection != null)
             {
                 if (whCollection.Length > 0)
@@ -469,7 +466,7 @@ namespace Dorvitec.FgsForms
 
         private void bcmRegion_ValueChanged(object sender, EventArgs e)
         {
-            this.selectItems1_Eve_ReturnRefreshData();
+            this.RefreshWarehouseListByRegion();
         }
     }
 }

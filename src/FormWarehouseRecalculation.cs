@@ -39,7 +39,7 @@ namespace Dorvitec.FgsForms
             LoadThisWorkToFrame();
         }
 
-        private void FormCustomerRecalculation_Load(object sender, EventArgs e)
+        private void FormWarehouseRecalculation_Load(object sender, EventArgs e)
         {
             this.Language = MainConsole.globalDorvitec.LanguageID;
             SetFormCaptions();
@@ -285,8 +285,8 @@ namespace Dorvitec.FgsForms
             {
                 // Only the warehouses moved into the second grid list are closed. An empty list
                 // stops before any check or save runs.
-                DataTable dt11 = grivWarehouse.gridControl2.DataSource as DataTable;
-                if (!GenericObject.IsHasRow(dt11))
+                DataTable dtSelected = grivWarehouse.gridControl2.DataSource as DataTable;
+                if (!GenericObject.IsHasRow(dtSelected))
                 {
                     Common.Utility.ShowMessage("请选择需要结存重算的仓库");
                     return;
@@ -294,28 +294,28 @@ namespace Dorvitec.FgsForms
 
                 DataSet tempDs = null;
 
-                DataSet tds1 = null;
+                DataSet dsUnPostedBill = null;
 
                 // The order is fixed: unapproved bills for every selected warehouse first, then
                 // stock-count differences, and only then the history save. A hit at either check
                 // returns before any warehouse is saved and before the current-stock update below.
                 if (checkBoxDorvitec1.Checked)//结为历史库存
                 {
-                    foreach (DataRow tR in dt11.Rows)
+                    foreach (DataRow drWarehouse in dtSelected.Rows)
                     {
                         //检查有没有未审核的单据
-                        tds1 = Torvoza.Fgs.Agent.Generic.GetUnPostedBillByWarehouse(tR["warehouseId"].ToString(), dateEditDorvitec1.DateTime.Date);
+                        dsUnPostedBill = Torvoza.Fgs.Agent.Generic.GetUnPostedBillByWarehouse(drWarehouse["warehouseId"].ToString(), dateEditDorvitec1.DateTime.Date);
 
                         // The first result becomes the accumulator, and later results are merged
                         // into it. The viewer therefore shows the unapproved bills of all selected
                         // warehouses in one list.
                         if (tempDs == null)
                         {
-                            tempDs = tds1;
+                            tempDs = dsUnPostedBill;
                         }
                         else
                         {
-                            tempDs.Merge(tds1);
+                            tempDs.Merge(dsUnPostedBill);
                         }
                     }
                     // Any unapproved bill in any selected warehouse blocks the whole batch.
@@ -336,22 +336,22 @@ namespace Dorvitec.FgsForms
                     {
                         //结存前检查存在未处理的盘点差异
 
-                        DataSet tds2 = null;
+                        DataSet dsUnprocessedDiff = null;
                         // The accumulator is reset so that count-difference rows are not merged
                         // into the bill result checked just above.
                         tempDs = null;
 
-                        foreach (DataRow tR in dt11.Rows)
+                        foreach (DataRow drWarehouse in dtSelected.Rows)
                         {
-                            tds2 = WarePdStock.GetNotCompareProcess(tR["warehouseId"].ToString(), dateEditDorvitec1.DateTime);
+                            dsUnprocessedDiff = WarePdStock.GetNotCompareProcess(drWarehouse["warehouseId"].ToString(), dateEditDorvitec1.DateTime);
 
                             if (tempDs == null)
                             {
-                                tempDs = tds2;
+                                tempDs = dsUnprocessedDiff;
                             }
                             else
                             {
-                                tempDs.Merge(tds2);
+                                tempDs.Merge(dsUnprocessedDiff);
                             }
                         }
 
@@ -371,17 +371,17 @@ namespace Dorvitec.FgsForms
                             return;
                         }
 
-                        foreach (DataRow tR in dt11.Rows)
+                        foreach (DataRow drWarehouse in dtSelected.Rows)
                             {
                                 // ToShortDateString formats the cut-off date using the current
                                 // culture's short date pattern.
-                                wsWarehouse.SaveHStockByWarehouse(tR["warehouseId"].ToString(), dateEditDorvitec1.DateTime.ToShortDateString());
+                                wsWarehouse.SaveHStockByWarehouse(drWarehouse["warehouseId"].ToString(), dateEditDorvitec1.DateTime.ToShortDateString());
 
                                 // A failed save stops the run as an exception does: warehouses
                                 // already saved keep their closing, and no success is shown.
                                 if (wsWarehouse.ReturnID < 1)
                                 {
-                                    Common.Utility.ShowMessage("仓库[" + tR["warehouseId"].ToString() + "] 结存失败 原因：" + wsWarehouse.ReturnMessage);
+                                    Common.Utility.ShowMessage("仓库[" + drWarehouse["warehouseId"].ToString() + "] 结存失败 原因：" + wsWarehouse.ReturnMessage);
                                     return;
                                 }
                             }
@@ -392,15 +392,15 @@ namespace Dorvitec.FgsForms
                 // checkBoxDorvitec2 is checked.
                 if (checkBoxDorvitec2.Checked)
                 {
-                    foreach (DataRow tR in dt11.Rows)
+                    foreach (DataRow drWarehouse in dtSelected.Rows)
                     {
-                        wsWarehouse.UpdateStockByWarehouse(tR["warehouseId"].ToString(), dateEditDorvitec1.DateTime.ToShortDateString());
+                        wsWarehouse.UpdateStockByWarehouse(drWarehouse["warehouseId"].ToString(), dateEditDorvitec1.DateTime.ToShortDateString());
 
                         // A failed warehouse only raises a message, and the loop carries on with
                         // the rest. The closing message at the end is still shown afterwards.
                         if (wsWarehouse.ReturnID < 1)
                         {
-                            Common.Utility.ShowMessage("仓库[" + tR["warehouseId"].ToString() + "] 更新失败 原因："+wsWarehouse.ReturnMessage);
+                            Common.Utility.ShowMessage("仓库[" + drWarehouse["warehouseId"].ToString() + "] 更新失败 原因："+wsWarehouse.ReturnMessage);
                         }
                     }
                 }
@@ -469,9 +469,7 @@ namespace Dorvitec.FgsForms
                 return;
             }
 
-            DataTable dt = new DataTable("Warehouse");
-
-            dt = warehouseDt2.Copy();
+            DataTable dt = warehouseDt2.Copy();
 
             dt.TableName = "Warehouse";
             _SmallData.Tables.Add(dt);
@@ -568,13 +566,13 @@ namespace Dorvitec.FgsForms
             GetStockData(btnWarehouse.Text);
         }
 
-        private void selectItems1_Eve_ReturnRefreshData()
+        private void RefreshWarehouseListByRegion()
         {
             // The same table instance is cleared and refilled, so the grid keeps its binding to
             // warehouseDt. Page A lookups use warehouseDt2 instead, so this region filter does not
             // narrow them.
             warehouseDt.Clear();
-            WsDorvitecModule.WarehouseFilter f = new WsDorvitecModule.WarehouseFilter();
+            WsDorvitecModule.WarehouseFilter filter = new WsDorvitecModule.WarehouseFilter();
             string filterStr = " AND Region in({0})";
             DataTable dtRegion = bcmRegion.SelectProperties.GetSelectedDataTable(false);
             if (dtRegion.Rows.Count > 0)
@@ -588,10 +586,10 @@ namespace Dorvitec.FgsForms
                     regionStr += "'" + GenericObject.ConvertToString(dr[0]).Replace("'", "''") + "',";
                 }
                 regionStr = regionStr.TrimEnd(',');
-                f.FilterString = string.Format(filterStr, regionStr);
+                filter.FilterString = string.Format(filterStr, regionStr);
             }
 
-            WsDorvitecModule.Warehouse[] whList = wsModule.GetWarehouseListByFilter(f);
+            WsDorvitecModule.Warehouse[] whList = wsModule.GetWarehouseListByFilter(filter);
             // A null result leaves the grid without a rebind, even though warehouseDt has already
             // been cleared above.
             if (whList != null)
@@ -614,7 +612,7 @@ namespace Dorvitec.FgsForms
 
         private void bcmRegion_ValueChanged(object sender, EventArgs e)
         {
-            selectItems1_Eve_ReturnRefreshData();
+            RefreshWarehouseListByRegion();
         }
 
         private System.ComponentModel.IContainer components;
@@ -921,7 +919,7 @@ namespace Dorvitec.FgsForms
             this.Controls.Add(this.tabControlDorvitec1);
             this.Name = "FormWarehouseRecalculation";
             this.Size = new System.Drawing.Size(720, 512);
-            this.Load += new EventHandler(this.FormCustomerRecalculation_Load);
+            this.Load += new EventHandler(this.FormWarehouseRecalculation_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tabControlDorvitec1)).EndInit();
             this.tabControlDorvitec1.ResumeLayout(false);
             this.xtraTabPage1.ResumeLayout(false);
