@@ -20,7 +20,7 @@ namespace Dorvitec.FgsForms
         private GlobalDorvitec globalObject;
         private RepositoryItemComboBox ricb;
         private DataTable table;
-        private bool IsCh;
+        private bool IsChoose;
         private WebServiceDorvitecGeneric wsDorvitecGeneric = new WebServiceDorvitecGeneric();
         private WebServiceDorvitecModule wsDorvitecModule = new WebServiceDorvitecModule();
         private DataSet _SmallData = new DataSet();
@@ -44,7 +44,7 @@ namespace Dorvitec.FgsForms
             InitializeComponent();
 
             table = dt;
-            IsCh = isChoose;
+            IsChoose = isChoose;
             this.globalObject = globalObject;
         }
         #endregion
@@ -59,7 +59,7 @@ namespace Dorvitec.FgsForms
         {
             globalObject = GlobalDorvitec.GlobalDorvitecObject;
 
-            if (IsCh)
+            if (IsChoose)
             {
                 btnFind_Click(null, null);
             }
@@ -83,7 +83,7 @@ namespace Dorvitec.FgsForms
 
         }
 
-        private void SetGrade()
+        private void SetGridCaptions()
         {
             gvDiffTreatment.Columns["BillName"].Caption = "单据名称";
             gvDiffTreatment.Columns["Manual_ID"].Caption = "手工单号";
@@ -124,7 +124,7 @@ namespace Dorvitec.FgsForms
         {
             CheckBoxDorvitec oChk = (CheckBoxDorvitec)sender;
             bool bln = oChk.Checked;
-            string strName = ((Control)oChk).Name.ToLower();
+            string strName = oChk.Name.ToLower();
 
             switch (strName)
             {
@@ -169,7 +169,7 @@ namespace Dorvitec.FgsForms
         }
         #endregion
 
-        #region GetPriceChangeDataSet
+        #region 查询
 
         private void btnFind_Click(object sender, EventArgs e)
         {
@@ -184,7 +184,7 @@ namespace Dorvitec.FgsForms
 
                 DataSet ds = GetCondition();
                 DataTable dt = null;
-                if (IsCh == false)
+                if (IsChoose == false)
                 {
                     dt = Torvoza.Fgs.Agent.CompareProcess.GetCompareProcessData(ds);
                 }
@@ -407,8 +407,6 @@ namespace Dorvitec.FgsForms
         #region 处理差异表
         private void btnProcess_Click(object sender, EventArgs e)
         {
-            string selected = ConvertService.ConvertToString(gvDiffTreatment.GetFocusedRowCellValue("Selected")).Trim();
-            string processMode = ConvertService.ConvertToString(gvDiffTreatment.GetFocusedRowCellValue("ProcessMode")).Trim();
             // Before any query the grid has no table to process.
             if (gvDiffTreatment.DataSource == null)
             {
@@ -438,7 +436,6 @@ namespace Dorvitec.FgsForms
                 XtraMessageBox.Show("未选中单据", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            string saleObject = ConvertService.ConvertToString(gvDiffTreatment.GetFocusedRowCellValue("SaleObject")).Trim();
             // This check covers every row in the table, not only the selected ones. Any row set to
             // one of the two sale-bill methods with an empty or null SaleObject blocks processing,
             // even when that row is not ticked.
@@ -464,11 +461,11 @@ namespace Dorvitec.FgsForms
             DataSet ds = Torvoza.Fgs.Agent.CompareProcess.CheckOverStock(processDataSet, globalObject.UserID);
             if (ds != null && Torvoza.Common.GenericCommon.IsHasRow(ds.Tables[0]))
             {
-                Torvoza.Eip.GridViewerForm gvf6 = new Torvoza.Eip.GridViewerForm(ds.Tables[0]);
-                gvf6.Text = "以下店铺或仓库出货数超出库存";
-                gvf6.FieldCaptionListStrings = "项目编号,项目名称,货号,货品名称,颜色编号,颜色说明,内长,尺码,出货数,库存数";
-                gvf6.FieldListStrings = "ItemID,ItemName,Goods_No,Goods_Name,ColorID,Color,Long,Size,Q1,Q2";
-                gvf6.ShowDialog();
+                Torvoza.Eip.GridViewerForm gvfOverStock = new Torvoza.Eip.GridViewerForm(ds.Tables[0]);
+                gvfOverStock.Text = "以下店铺或仓库出货数超出库存";
+                gvfOverStock.FieldCaptionListStrings = "项目编号,项目名称,货号,货品名称,颜色编号,颜色说明,内长,尺码,出货数,库存数";
+                gvfOverStock.FieldListStrings = "ItemID,ItemName,Goods_No,Goods_Name,ColorID,Color,Long,Size,Q1,Q2";
+                gvfOverStock.ShowDialog();
                 return;
             }
             #endregion
@@ -490,7 +487,7 @@ namespace Dorvitec.FgsForms
                 // After success, a normal query reloads the grid from the server. When the form
                 // was opened on a supplied table, that table is cleared instead, because there is
                 // no query to rerun.
-                if (IsCh == false)
+                if (IsChoose == false)
                 {
                     btnFind_Click(null, null);
                 }
