@@ -306,9 +306,9 @@ namespace Dorvitec.FgsForms
             // The earliest allowed From date is today minus optionDays, compared by date only:
             // with optionDays 7, anything more than 7 days back is rejected and the edit is
             // cancelled.
-            DateTime dtNow = DateTime.Now.AddDays(-optionDays);
+            DateTime dtEarliest = DateTime.Now.AddDays(-optionDays);
             DateTime dtChoose = Convert.ToDateTime(e.NewValue);
-            if (dtChoose.Date < dtNow.Date)
+            if (dtChoose.Date < dtEarliest.Date)
             {
                 Utility.ShowMessage("据选项[FindPostedDays];反审核申请日期只能选择‘当前日期+设置天数日期’范围内的日期.", "");
                 e.Cancel = true;
