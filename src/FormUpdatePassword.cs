@@ -19,12 +19,12 @@ namespace Dorvitec.FgsForms
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            bool flag = wsDorvitecGeneric.VerifyUser(txtUser_no.Text.Trim(), txtOldPassword.Text.Trim());
-            // flag only counts when ReturnID is positive; otherwise the server's ReturnMessage is
+            bool verified = wsDorvitecGeneric.VerifyUser(txtUser_no.Text.Trim(), txtOldPassword.Text.Trim());
+            // The answer only counts when ReturnID is positive; otherwise the server's ReturnMessage is
             // shown instead of a wrong-password message.
             if (wsDorvitecGeneric.ReturnID > 0)
             {
-                if (!flag)
+                if (!verified)
                 {
                     Utility.ShowMessage("用户密码错误!");
                     return;

@@ -89,7 +89,7 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
                 Assert.Contains("请选择销售对象", dialogs.All);
             }
             Assert.False((bool)gv.GetRowCellValue(1, "Selected"));
-            // A typed ID + Enter is looked up in the focused row's shop list (built first; mend of issue 8).
+            // A typed ID + Enter is looked up in the focused row's shop list (built first).
             gv.SetFocusedRowCellValue(gv.Columns["SaleObject"], "C002");
             Screen.Call(form, "saleObject_KeyDown", null, new KeyEventArgs(Keys.Return));
             Assert.Equal("C002/淮海路店", gv.GetRowCellValue(1, "SaleObject"));
@@ -106,7 +106,7 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
             Assert.Equal(0, gv.RowCount);
             Assert.Equal("1|线下实物调整||admin", Row("SELECT IsProcessed, ProcessMode, ProcessBillID, ProcessUser FROM CompareProcess WHERE DetailID = 1"));
 
-            // The mode filter sends the chosen item (mend of issue 8): only the sold line is listed, with its bill.
+            // The mode filter sends the chosen item: only the sold line is listed, with its bill.
             Screen.Get<ComboBoxEdit>(form, "cbbProcessMode").SelectedItem = "生成收货方销售单";
             Click(form, "btnFind");
             Assert.Equal(1, gv.RowCount);
@@ -121,7 +121,7 @@ INSERT INTO Goods (Goods_No, Goods_Name) VALUES ('G1', '衬衫'), ('G2', '长裤
                 Assert.Contains("已处理单据不允许再处理", dialogs.All);
             }
 
-            // Export writes the file and leaves the dialog open (mend of issue 8).
+            // Export writes the file and leaves the dialog open.
             string xls = Path.Combine(Path.GetTempPath(), "diff-" + Guid.NewGuid().ToString("N") + ".xls");
             using (new Dialogs(Dialogs.SaveAs(xls)))
             {
