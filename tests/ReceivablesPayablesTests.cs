@@ -34,9 +34,9 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
 
         private static string Text(int month, int day) => Day(month, day).ToShortDateString();
 
-        private static T F<T>(object owner, string field) => Screen.Get<T>(owner, field);
+        private static T Field<T>(object owner, string field) => Screen.Get<T>(owner, field);
 
-        private static string Texts(object form, params string[] fields) => string.Join(" ", fields.Select(f => F<Control>(form, f).Text));
+        private static string Texts(object form, params string[] fields) => string.Join(" ", fields.Select(f => Field<Control>(form, f).Text));
 
         private static string Ids(object table, string column = "BillID") => string.Join(",", ((DataTable)table).Rows.Cast<DataRow>().Select(r => r[column].ToString()));
 
@@ -69,7 +69,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
 
         private static void Tab(object work, string page)
         {
-            F<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPage = F<DevExpress.XtraTab.XtraTabPage>(work, page);
+            Field<TabControlDorvitec>(work, "tabControlDorvitec1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(work, page);
         }
 
         /// <summary>Clicks the button, answers the dialogs it opens, returns their texts.</summary>
@@ -77,7 +77,7 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
         {
             using (Dialogs dialogs = new Dialogs(answer ?? Dialogs.Click("")))
             {
-                F<ButtonDorvitec>(work, button).PerformClick();
+                Field<ButtonDorvitec>(work, button).PerformClick();
                 return dialogs.All;
             }
         }
@@ -90,32 +90,32 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
             Fill("INSERT INTO Customer (Customer_ID, Abbrev) VALUES ('C3', 'S3');",
                 "R1 WareOut 01-10 C1 +1000 P", "R2 Payment 01-31 C1 -300 P", "R3 WareOut 02-05 C1 +500 P", "R4 WareOut 02-05 C2 +90 P");
             FormHreceivable work = Open(c => new FormHreceivable(c));
-            ButtonEditDorvitec shop = F<ButtonEditDorvitec>(work, "btnAcceptShop");
+            ButtonEditDorvitec shop = Field<ButtonEditDorvitec>(work, "btnAcceptShop");
             shop.Text = "C1";
             Screen.Call(work, "btnAcceptShop_KeyDown", shop, new KeyEventArgs(Keys.Return));
             Assert.Equal("C1/S1", shop.Text);
             string[] figures = { "textBoxDorvitec7", "txtUpAmount", "txtCurrentAmount", "txtPayment", "txtSumAmount", "txtYsAmount", "txtDjAmount" };
             Assert.Equal("5000 0.00 1500.00 300.00 1500.00 1200.00 0.00", Texts(work, figures));
-            DataTable ledger = (DataTable)F<DataGridViewDorvitec>(work, "dataGridViewDorvitec1").DataSource;
+            DataTable ledger = (DataTable)Field<DataGridViewDorvitec>(work, "dataGridViewDorvitec1").DataSource;
             Assert.Equal("R1 批发 应收增加,R2 回款 应收减少,R3 批发 应收增加", string.Join(",", ledger.Rows.Cast<DataRow>().Select(r => r["BillID"] + " " + r["Type"] + " " + r["AccountingName"])));
-            Assert.False(Control.IsMnemonic('D', F<Control>(work, "butPrin").Text)); // Alt+D is the delete button's alone
+            Assert.False(Control.IsMnemonic('D', Field<Control>(work, "butPrin").Text)); // Alt+D is the delete button's alone
 
             Tab(work, "xtraTabPage2");
-            Torvoza.Eip.CustomerTreeButtonEdit chooser = F<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer");
+            Torvoza.Eip.CustomerTreeButtonEdit chooser = Field<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer");
             using (new Dialogs(Dialogs.Click("")))
             {
                 chooser.GetType().GetMethod("ShowPopup", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(chooser, null);
             }
             Assert.Equal("C1,C2", Ids(chooser.SelectProperties.DataSource, "Customer_ID")); // not C3: no data right on it
             chooser.SelectData = Chosen("Customer_ID", "C1", "C2").Tables[0];
-            F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
+            Field<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
             Assert.Contains("结存成功", Press(work, "butHreceiva"));
             Assert.Equal("C1 2024-01-31 700,C2 2024-01-31 0", Closings("HReceivable"));
-            ComboBoxEdit closings = F<ComboBoxEdit>(work, "cboDtJieChu");
+            ComboBoxEdit closings = Field<ComboBoxEdit>(work, "cboDtJieChu");
             Assert.Equal("-,01-31", Dates(closings));
             Assert.Equal(Day(1, 31), DateTime.Parse(closings.Text));
             Assert.Equal("5000 700.00 500.00 0.00 1200.00 1200.00 0.00", Texts(work, figures));
-            Assert.Equal("R3", Ids(F<DataGridViewDorvitec>(work, "dataGridViewDorvitec1").DataSource));
+            Assert.Equal("R3", Ids(Field<DataGridViewDorvitec>(work, "dataGridViewDorvitec1").DataSource));
 
             Tab(work, "xtraTabPage1");
             Assert.Contains("删除成功", Press(work, "butDelete"));
@@ -131,35 +131,35 @@ INSERT INTO Bill (BillID, BillType, BillDate, Customer_ID, Supply_No, Amount, Ac
             Fill("", "B1 Pureceipt 01-10 P1 +800 P", "B2 Payments 01-31 P1 -200 P 预付", "B3 Pureturn 02-05 P1 -50 P", "B4 Pureceipt 02-06 P1 +100 P",
                 "B5 Pureceipt 01-06 P2 +70 P");
             FormPayable work = Open(c => new FormPayable(c));
-            Assert.Equal("本期应付", F<Control>(work, "lblBQYF").Text);
-            ButtonEdit supplier = F<ButtonEdit>(work, "bteSupply_No");
-            MethodInfo leave = typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal("本期应付", Field<Control>(work, "lblBQYF").Text);
+            ButtonEdit supplier = Field<ButtonEdit>(work, "bteSupply_No");
+            MethodInfo onValidating = typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance);
             using (Dialogs dialogs = new Dialogs(Dialogs.Click("")))
             {
-                F<TextBox>(supplier, "Box").Text = "ZZ";
-                leave.Invoke(supplier, new object[] { new CancelEventArgs() });
+                Field<TextBox>(supplier, "Box").Text = "ZZ";
+                onValidating.Invoke(supplier, new object[] { new CancelEventArgs() });
                 Assert.Contains("请输入有效的供应商编号", dialogs.All);
                 Assert.Equal("", supplier.Text);
             }
-            F<TextBox>(supplier, "Box").Text = "P1";
-            leave.Invoke(supplier, new object[] { new CancelEventArgs() });
+            Field<TextBox>(supplier, "Box").Text = "P1";
+            onValidating.Invoke(supplier, new object[] { new CancelEventArgs() });
             Assert.Equal("P1 Sup1", Texts(work, "bteSupply_No", "txtSupply_Abv"));
             string[] figures = { "txtSQYF", "txtBQYF", "txtBQFK", "txtYFHJ", "txtLJYF", "txtYFYE" };
             Assert.Equal("0.00 900.00 250.00 900.00 650.00 200.00", Texts(work, figures));
-            DataTable ledger = (DataTable)F<DataGridViewDorvitec>(work, "dgPayable").DataSource;
+            DataTable ledger = (DataTable)Field<DataGridViewDorvitec>(work, "dgPayable").DataSource;
             Assert.Equal("B1 厂家到货,B2 付款,B3 采购退货,B4 厂家到货", string.Join(",", ledger.Rows.Cast<DataRow>().Select(r => r["BillID"] + " " + r["Type"])));
-            Assert.False(new[] { "butPrin", "btnPrintDesign" }.Any(b => Control.IsMnemonic('D', F<Control>(work, b).Text))); // Alt+D only deletes
+            Assert.False(new[] { "butPrin", "btnPrintDesign" }.Any(b => Control.IsMnemonic('D', Field<Control>(work, b).Text))); // Alt+D only deletes
 
             Tab(work, "xtraTabPage2");
-            GrivColor lists = F<GrivColor>(work, "grivColor1");
+            GrivColor lists = Field<GrivColor>(work, "grivColor1");
             lists.gridView1.FocusedRowHandle = 0;
             Dialogs.AllControls(lists).OfType<ButtonDorvitec>().First(b => b.Text == ">").PerformClick();
-            F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
+            Field<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
             Assert.Contains("结存成功", Press(work, "butHreceiva"));
             Assert.Equal("P1 2024-01-31 600", Closings("HPayable"));
-            Assert.Equal("-,01-31", Dates(F<ComboBoxEdit>(work, "cboDtJieChu")));
+            Assert.Equal("-,01-31", Dates(Field<ComboBoxEdit>(work, "cboDtJieChu")));
             Assert.Equal("600.00 100.00 50.00 700.00 650.00 200.00", Texts(work, figures));
-            Assert.Equal("B3,B4", Ids(F<DataGridViewDorvitec>(work, "dgPayable").DataSource));
+            Assert.Equal("B3,B4", Ids(Field<DataGridViewDorvitec>(work, "dgPayable").DataSource));
             work.MainConsole.Close();
         }
 
@@ -217,8 +217,8 @@ INSERT INTO HPayable VALUES ('P1', '2024-01-31', 600);",
             Fill("", "U1 WareOut 01-20 C1 +100 -", "U2 WareOut 02-10 C1 +5 -", "U3 WareOut 01-05 C2 +7 -");
             FormHreceivable work = Open(c => new FormHreceivable(c));
             Tab(work, "xtraTabPage2");
-            F<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer").SelectData = Chosen("Customer_ID", "C1").Tables[0];
-            F<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
+            Field<Torvoza.Eip.CustomerTreeButtonEdit>(work, "cTreCustomer").SelectData = Chosen("Customer_ID", "C1").Tables[0];
+            Field<DateEditDorvitec>(work, "dateEditDorvitec2").DateTime = Day(1, 31);
             string listed = "";
             Action<Form> view = f =>
             {

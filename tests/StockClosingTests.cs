@@ -20,7 +20,7 @@ namespace Dorvitec.FgsForms.Tests
         private static readonly DateTime Feb = new DateTime(2024, 2, 29);
 
         /// <summary>A bill of one line: "BillID BillDate OutItemID InItemID ReceiveDate Posted Goods_No Quantity InQuantity" ("-" = '').</summary>
-        private static string B(string fields)
+        private static string Bill(string fields)
         {
             string[] f = fields.Split(' ').Select(v => v == "-" ? "" : v).ToArray();
             return string.Format("INSERT INTO Bill (BillID, BillType, BillDate, OutItemID, InItemID, ReceiveDate, Posted) VALUES ('{0}', 'WareLoadOut', '{1}', '{2}', '{3}', '{4}', {5});"
@@ -116,8 +116,8 @@ namespace Dorvitec.FgsForms.Tests
         [Fact]
         public void BalanceStoresTheStockOnHandOfTheChosenWarehouseAndListsItsDate()
         {
-            TestDb.Fresh(Warehouses + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("P2 2024-01-05 - W1 2024-01-05 1 G2 4 4")
-                + B("T1 2024-01-10 W1 W2 2024-01-11 1 G1 3 3") + B("T2 2024-01-12 W2 W1 2024-01-13 1 G2 2 2"));
+            TestDb.Fresh(Warehouses + Bill("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + Bill("P2 2024-01-05 - W1 2024-01-05 1 G2 4 4")
+                + Bill("T1 2024-01-10 W1 W2 2024-01-11 1 G1 3 3") + Bill("T2 2024-01-12 W2 W1 2024-01-13 1 G2 2 2"));
             AreaWorkBase work = Open(Closing);
             Assert.Equal("W1,W2", Left(work));
             MoveRight(work, "W1");
@@ -135,8 +135,8 @@ namespace Dorvitec.FgsForms.Tests
         [Fact]
         public void BalanceStoresTheInTransitStockOfTheChosenWarehouseAndListsItsDate()
         {
-            TestDb.Fresh(Warehouses + B("T1 2024-01-10 W2 W1 - 1 G1 5 0") + B("T2 2024-01-11 W2 W1 2024-01-20 1 G1 2 2")
-                + B("T3 2024-01-15 W1 W2 - 1 G2 4 0"));
+            TestDb.Fresh(Warehouses + Bill("T1 2024-01-10 W2 W1 - 1 G1 5 0") + Bill("T2 2024-01-11 W2 W1 2024-01-20 1 G1 2 2")
+                + Bill("T3 2024-01-15 W1 W2 - 1 G2 4 0"));
             AreaWorkBase work = Open(Onway);
             MoveRight(work, "W1");
             Assert.Contains("结存完成", Balance(work, Dialogs.Click("")));
@@ -148,8 +148,8 @@ namespace Dorvitec.FgsForms.Tests
         [Fact]
         public void UnpostedBillUnhandledDifferenceOrAFailedSaveStopsTheWholeRun()
         {
-            TestDb.Fresh(Warehouses + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("U1 2024-01-20 W1 W2 - 0 G1 1 0")
-                + B("U2 2024-02-05 W2 W1 - 0 G1 1 0") + B("D1 2024-01-08 W2 W1 2024-01-09 1 G2 5 4"));
+            TestDb.Fresh(Warehouses + Bill("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + Bill("U1 2024-01-20 W1 W2 - 0 G1 1 0")
+                + Bill("U2 2024-02-05 W2 W1 - 0 G1 1 0") + Bill("D1 2024-01-08 W2 W1 2024-01-09 1 G2 5 4"));
             // In transit only unposted shipments into the warehouse dated up to the cut-off block.
             DataTable listed = new DataTable();
             listed.Columns.Add("Warehouse_No");
@@ -189,8 +189,8 @@ namespace Dorvitec.FgsForms.Tests
         [Fact]
         public void ClosingCountsLinesUpToTheCutOffAndReplacesOnlyItsOwnDateAndKind()
         {
-            TestDb.Fresh(Warehouses + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("P2 2024-01-28 - W1 2024-02-02 1 G1 3 3")
-                + B("T1 2024-02-01 W1 W2 2024-02-01 1 G1 4 4") + B("T2 2024-02-03 W2 W1 - 1 G1 1 0"));
+            TestDb.Fresh(Warehouses + Bill("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + Bill("P2 2024-01-28 - W1 2024-02-02 1 G1 3 3")
+                + Bill("T1 2024-02-01 W1 W2 2024-02-01 1 G1 4 4") + Bill("T2 2024-02-03 W2 W1 - 1 G1 1 0"));
             WebServiceDorvitecWarehouse ws = new WebServiceDorvitecWarehouse();
             ws.SaveHStockByWarehouse("W1", Jan.ToShortDateString());
             Stock.ReCalcAndSaveHStockByWarehouseForWay("W1", Jan.AddHours(15));
@@ -199,7 +199,7 @@ namespace Dorvitec.FgsForms.Tests
             const string Sql = "SELECT StockDate, ForWay, Quantity FROM HStock WHERE Warehouse_No = 'W1' ORDER BY StockDate, ForWay";
             Assert.Equal("2024-01-31 0 10; 2024-01-31 1 3; 2024-02-29 0 9", Rows(Sql));
 
-            Database.Execute(B("P3 2024-01-20 - W1 2024-01-20 1 G1 5 5"));
+            Database.Execute(Bill("P3 2024-01-20 - W1 2024-01-20 1 G1 5 5"));
             ws.SaveHStockByWarehouse("W1", Jan.ToShortDateString());
             Assert.Equal("2024-01-31 0 15; 2024-01-31 1 3; 2024-02-29 0 9", Rows(Sql));
         }
@@ -208,8 +208,8 @@ namespace Dorvitec.FgsForms.Tests
         public void UpdateCurrentStockRebuildsTheWarehouseFromAllCountedLines()
         {
             TestDb.Fresh(Warehouses + "INSERT INTO Stock (ItemID, Goods_No, ColorID, Size, Quantity) VALUES ('W1', 'G9', 'RED', 'M', 99), ('W2', 'G1', 'RED', 'M', 7);"
-                + B("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + B("T1 2024-03-01 W1 W2 - 1 G1 4 0")
-                + B("U1 2024-01-10 W1 W2 - 0 G1 2 0") + B("P2 2024-01-28 - W1 - 1 G1 3 0"));
+                + Bill("P1 2024-01-05 - W1 2024-01-05 1 G1 10 10") + Bill("T1 2024-03-01 W1 W2 - 1 G1 4 0")
+                + Bill("U1 2024-01-10 W1 W2 - 0 G1 2 0") + Bill("P2 2024-01-28 - W1 - 1 G1 3 0"));
             WebServiceDorvitecWarehouse ws = new WebServiceDorvitecWarehouse();
             ws.UpdateStockByWarehouse("W1", Jan.ToShortDateString());
             Assert.Equal(1, ws.ReturnID);

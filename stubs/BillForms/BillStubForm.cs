@@ -9,7 +9,7 @@ namespace Torvoza.BillStubs
 {
     public class BillStubForm : Form
     {
-        protected BillStubForm(string caption, object billId, object handle)
+        protected BillStubForm(string caption, object billId, object handleType)
         {
             BillID = billId == null ? "" : billId.ToString();
             Text = caption + " " + BillID;
@@ -17,7 +17,7 @@ namespace Torvoza.BillStubs
             Label label = new Label();
             label.Dock = DockStyle.Fill;
             label.TextAlign = ContentAlignment.MiddleCenter;
-            label.Text = GetType().FullName + "\r\n" + caption + "\r\nBillID: " + BillID + (handle == null ? "" : "\r\n" + handle);
+            label.Text = GetType().FullName + "\r\n" + caption + "\r\nBillID: " + BillID + (handleType == null ? "" : "\r\n" + handleType);
             Controls.Add(label);
         }
 

@@ -324,9 +324,8 @@ namespace DevExpress.XtraEditors
                 return;
             }
             buttonPanel.Controls.Clear();
-            foreach (EditorButton eb in buttons)
+            foreach (EditorButton b in buttons)
             {
-                EditorButton b = eb;
                 Button button = new Button
                 {
                     Dock = DockStyle.Right,

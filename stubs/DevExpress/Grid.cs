@@ -454,7 +454,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridViewColumn dc = c.GridColumnOfView;
             dc.HeaderText = c.Caption;
             dc.Visible = c.Visible;
-            // Check boxes and ColumnEdit editors are edited by this view; plain text cells by the DataGridView.
+            // Check boxes and button-type ColumnEdit editors (RepositoryItemButtonEdit) are edited by this view; other cells by the DataGridView.
             dc.ReadOnly = !CanEdit(c) || IsCheck(c) || c.ColumnEdit is RepositoryItemButtonEdit;
         }
 

@@ -39,7 +39,7 @@ namespace Torvoza.Fgs.Agent
                 Database.Day(from), Database.Day(to), applier ?? "", billType ?? "", userId ?? "");
         }
 
-        /// <summary>Sets the application's bill back to unposted and unbooked and marks the application done; error names the bill on refusal.</summary>
+        /// <summary>Sets the application's bill back to unposted and unbooked and marks the application done; error names the application or its bill on refusal.</summary>
         public static void DoUnPost(string unPostApplyId, string userId, out string error)
         {
             error = null;
