@@ -34,11 +34,11 @@ namespace Dorvitec.FgsForms
             this.lblShop = new Dorvitec.Windows.LabelDorvitec();
             this.chkProcess = new Dorvitec.Windows.CheckBoxDorvitec();
             this.chkUnProcess = new Dorvitec.Windows.CheckBoxDorvitec();
-            this.lblTo2 = new Dorvitec.Windows.LabelDorvitec();
+            this.lblInItemID = new Dorvitec.Windows.LabelDorvitec();
             this.dateEnd = new Dorvitec.Windows.DateEditDorvitec();
             this.dateBegin = new Dorvitec.Windows.DateEditDorvitec();
             this.lblTo1 = new Dorvitec.Windows.LabelDorvitec();
-            this.lblPostedDate = new Dorvitec.Windows.LabelDorvitec();
+            this.lblOutItemID = new Dorvitec.Windows.LabelDorvitec();
             this.lblBillDate = new Dorvitec.Windows.LabelDorvitec();
             this.btnCancel = new Dorvitec.Windows.ButtonDorvitec();
             this.btnProcess = new Dorvitec.Windows.ButtonDorvitec();
@@ -91,11 +91,11 @@ namespace Dorvitec.FgsForms
             this.groupBoxDorvitec1.Controls.Add(this.lblShop);
             this.groupBoxDorvitec1.Controls.Add(this.chkProcess);
             this.groupBoxDorvitec1.Controls.Add(this.chkUnProcess);
-            this.groupBoxDorvitec1.Controls.Add(this.lblTo2);
+            this.groupBoxDorvitec1.Controls.Add(this.lblInItemID);
             this.groupBoxDorvitec1.Controls.Add(this.dateEnd);
             this.groupBoxDorvitec1.Controls.Add(this.dateBegin);
             this.groupBoxDorvitec1.Controls.Add(this.lblTo1);
-            this.groupBoxDorvitec1.Controls.Add(this.lblPostedDate);
+            this.groupBoxDorvitec1.Controls.Add(this.lblOutItemID);
             this.groupBoxDorvitec1.Controls.Add(this.lblBillDate);
             this.groupBoxDorvitec1.Location = new System.Drawing.Point(12, 12);
             this.groupBoxDorvitec1.Name = "groupBoxDorvitec1";
@@ -286,16 +286,16 @@ namespace Dorvitec.FgsForms
             this.chkUnProcess.TabIndex = 6;
             this.chkUnProcess.CheckedChanged += new System.EventHandler(this.chk_CheckedChanged);
             // 
-            // lblTo2
+            // lblInItemID
             // 
-            this.lblTo2.AutoSize = true;
-            this.lblTo2.BackColor = System.Drawing.Color.Transparent;
-            this.lblTo2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
-            this.lblTo2.Location = new System.Drawing.Point(207, 50);
-            this.lblTo2.Name = "lblTo2";
-            this.lblTo2.Size = new System.Drawing.Size(43, 14);
-            this.lblTo2.TabIndex = 31;
-            this.lblTo2.Text = "收货方";
+            this.lblInItemID.AutoSize = true;
+            this.lblInItemID.BackColor = System.Drawing.Color.Transparent;
+            this.lblInItemID.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
+            this.lblInItemID.Location = new System.Drawing.Point(207, 50);
+            this.lblInItemID.Name = "lblInItemID";
+            this.lblInItemID.Size = new System.Drawing.Size(43, 14);
+            this.lblInItemID.TabIndex = 31;
+            this.lblInItemID.Text = "收货方";
             // 
             // dateEnd
             // 
@@ -338,17 +338,17 @@ namespace Dorvitec.FgsForms
             this.lblTo1.TabIndex = 27;
             this.lblTo1.Text = "截止日期";
             // 
-            // lblPostedDate
+            // lblOutItemID
             // 
-            this.lblPostedDate.AutoSize = true;
-            this.lblPostedDate.BackColor = System.Drawing.Color.Transparent;
-            this.lblPostedDate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
-            this.lblPostedDate.Location = new System.Drawing.Point(27, 49);
-            this.lblPostedDate.Name = "lblPostedDate";
-            this.lblPostedDate.Size = new System.Drawing.Size(43, 14);
-            this.lblPostedDate.TabIndex = 34;
-            this.lblPostedDate.Text = "出货方";
-            this.lblPostedDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblOutItemID.AutoSize = true;
+            this.lblOutItemID.BackColor = System.Drawing.Color.Transparent;
+            this.lblOutItemID.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(64)))));
+            this.lblOutItemID.Location = new System.Drawing.Point(27, 49);
+            this.lblOutItemID.Name = "lblOutItemID";
+            this.lblOutItemID.Size = new System.Drawing.Size(43, 14);
+            this.lblOutItemID.TabIndex = 34;
+            this.lblOutItemID.Text = "出货方";
+            this.lblOutItemID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblBillDate
             // 
@@ -541,11 +541,11 @@ namespace Dorvitec.FgsForms
         #endregion
 
         private Dorvitec.Windows.GroupBoxDorvitec groupBoxDorvitec1;
-        private Dorvitec.Windows.LabelDorvitec lblTo2;
+        private Dorvitec.Windows.LabelDorvitec lblInItemID;
         private Dorvitec.Windows.DateEditDorvitec dateEnd;
         private Dorvitec.Windows.DateEditDorvitec dateBegin;
         private Dorvitec.Windows.LabelDorvitec lblTo1;
-        private Dorvitec.Windows.LabelDorvitec lblPostedDate;
+        private Dorvitec.Windows.LabelDorvitec lblOutItemID;
         private Dorvitec.Windows.LabelDorvitec lblBillDate;
         private Dorvitec.Windows.CheckBoxDorvitec chkProcess;
         private Dorvitec.Windows.CheckBoxDorvitec chkUnProcess;
